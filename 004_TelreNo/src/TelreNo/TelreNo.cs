@@ -1,0 +1,169 @@
+using System;
+using System.util;
+using iTextSharp.text.pdf.parser;
+
+namespace TelreNo
+{
+	public class TelreNo
+	{
+		public string strCfgLocation;
+		private Logger objLogger;
+		public TelreNo(string strCfgLocationIN)
+		{
+			strCfgLocation = strCfgLocationIN;
+			objLogger = new Logger(strCfgLocation);
+		}
+		public void PrepareRectValue(string strPDFPath)
+		{
+			int iPageNumber = 1;
+			string thePDFText = "";
+
+			using (iTextSharp.text.pdf.PdfReader PDFreader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
+			{
+				//Get document size 
+				iTextSharp.text.Rectangle PageSize = PDFreader.GetPageSize(iPageNumber);
+				for (float hh = 0; hh <= PageSize.Height; hh = hh + 12)
+				{
+					for (float ww = 0; ww <= PageSize.Width; ww = ww + 12)
+					{
+						RectangleJ rect = new RectangleJ(ww, hh, 12, 12);
+						RenderFilter thefilter = new RegionTextRenderFilter(rect);
+						ITextExtractionStrategy strategyText = new FilteredTextRenderListener(new LocationTextExtractionStrategy(), thefilter);
+						thePDFText = PdfTextExtractor.GetTextFromPage(PDFreader, iPageNumber, strategyText);
+						objLogger.LogMsg("Grid Values --" + ww.ToString() + "--" + hh.ToString() +
+							"--" + 12.ToString() + "--" + 12.ToString() + "\\n Value:" + thePDFText);
+					}
+				}
+			}
+		}
+		public void PrintRectValue(string strPDFPath)
+		{
+			string thePDFText = "";
+			using (iTextSharp.text.pdf.PdfReader PDFreader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
+			{
+				for (int page = 1; page <= PDFreader.NumberOfPages; page++)
+				{
+					//Get document size 
+					iTextSharp.text.Rectangle PageSize = PDFreader.GetPageSize(page);
+					for (float hh = 0; hh <= PageSize.Height; hh = hh + 12)
+					{
+						for (float ww = 0; ww <= PageSize.Width; ww = ww + 12)
+						{
+							RectangleJ rect = new RectangleJ(ww, hh, 12, 12);
+							RenderFilter thefilter = new RegionTextRenderFilter(rect);
+							ITextExtractionStrategy strategyText = new FilteredTextRenderListener(new LocationTextExtractionStrategy(), thefilter);
+							thePDFText = PdfTextExtractor.GetTextFromPage(PDFreader, page, strategyText);
+							objLogger.LogMsg("Grid Values --" + ww.ToString() + "--" + hh.ToString() +
+								"--" + 12.ToString() + "--" + 12.ToString() + "\\n Value:" + thePDFText);
+						}
+					}
+				}
+			}
+		}
+
+		public string ReadRectValue(string strPDFPath, string strConfigName, string strObjectName)
+		{
+			string strXPos = "";
+			string strYPos = "";
+			string strWidth = "";
+			string strHeight = "";
+			string strPageNo = "";
+			float fXPos = 0;
+			float fYPos = 0;
+			float fWidth = 0;
+			float fHeight = 0;
+			int iPageNo = 0;
+			string strObjectValue = "";
+
+			PDFConfigReader objPDFCfgReader = new PDFConfigReader();
+			if (!objPDFCfgReader.LoadCfgGivenObject(strCfgLocation, strConfigName, strObjectName, out strPageNo, out strXPos, out strYPos, out strWidth, out strHeight))
+			{
+				objLogger.LogMsg("Unable to read the configurations from file <" + strPDFPath + "> for object<" + strObjectName + ">");
+				return "";
+			}
+			float.TryParse(strXPos, out fXPos);
+			float.TryParse(strYPos, out fYPos);
+			float.TryParse(strWidth, out fWidth);
+			float.TryParse(strHeight, out fHeight);
+			int.TryParse(strPageNo, out iPageNo);
+
+			using (iTextSharp.text.pdf.PdfReader PDFreader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
+			{
+				try
+				{
+					RectangleJ rect = new RectangleJ(fXPos, fYPos, fWidth, fHeight);
+					RenderFilter thefilter = new RegionTextRenderFilter(rect);
+					ITextExtractionStrategy strategyText = new FilteredTextRenderListener(new LocationTextExtractionStrategy(), thefilter);
+					strObjectValue = PdfTextExtractor.GetTextFromPage(PDFreader, iPageNo, strategyText);
+					objLogger.LogMsg("Reading from --" + fXPos.ToString() + "--" + fYPos.ToString() +
+						"--" + fWidth.ToString() + "--" + fHeight.ToString() + "--" + strObjectValue);
+					return strObjectValue;
+				}
+				catch(Exception E)
+				{
+					objLogger.LogMsg("Exception to read the configurations from file <" + strPDFPath + "> for object<" + strObjectName + ">");
+					objLogger.LogMsg("Exception is: " + E.Message);
+					return "";
+				}
+			}
+		}
+		
+		public string PrepareInsertStatement(string strPDFPath, string strConfigName, string strTableName, string strFileNumber)
+		{
+		
+			string strXPos = "";
+            string strYPos = "";
+            string strWidth = "";
+            string strHeight = "";
+            string strPageNo = "";
+            float fXPos = 0;
+            float fYPos = 0;
+            float fWidth = 0;
+            float fHeight = 0;
+            int iPageNo = 0;
+            string strObjectValue = "";
+
+			string strQueryHeader = "Insert into " + strTableName + " (";
+			string strQueryData = " ) Values (";
+
+			PDFConfigReader objPDFCfgReader = new PDFConfigReader();
+
+			string[] strObjectNames = objPDFCfgReader.GetObjectNames(strCfgLocation, strConfigName);
+
+			foreach (string strObject_ in strObjectNames)
+            {
+                if (!objPDFCfgReader.LoadCfgGivenObject(strCfgLocation, strConfigName, strObject_, out strPageNo, out strXPos, out strYPos, out strWidth, out strHeight))
+                {
+                    objLogger.LogMsg("Unable to read the configurations from file <" + strPDFPath + "> for object<" + strObject_ + ">");
+                    return "";
+                }
+                float.TryParse(strXPos, out fXPos);
+                float.TryParse(strYPos, out fYPos);
+                float.TryParse(strWidth, out fWidth);
+                float.TryParse(strHeight, out fHeight);
+                int.TryParse(strPageNo, out iPageNo);
+                using (iTextSharp.text.pdf.PdfReader PDFreader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
+                {
+                    try
+                    {
+                        RectangleJ rect = new RectangleJ(fXPos, fYPos, fWidth, fHeight);
+                        RenderFilter thefilter = new RegionTextRenderFilter(rect);
+                        ITextExtractionStrategy strategyText = new FilteredTextRenderListener(new LocationTextExtractionStrategy(), thefilter);
+                        strObjectValue = PdfTextExtractor.GetTextFromPage(PDFreader, iPageNo, strategyText);
+						strQueryHeader = strQueryHeader + strObject_ + ", ";
+						strQueryData = strQueryData + strObjectValue + ", ";
+                    }
+                    catch (Exception E)
+                    {
+						objLogger.LogMsg("Exception to read the configurations from file <" + strPDFPath + "> for object<" + strObject_ + ">");
+                        objLogger.LogMsg("Exception is: " + E.Message);
+                        return "";
+                    }
+                }
+            }
+			strQueryHeader += "File_number, Record_date ";
+			strQueryData = strQueryData + strFileNumber + ", " + DateTime.Now.ToString("yyMMdd") + " )";
+			return strQueryHeader + strQueryData;
+		}
+	}
+}
