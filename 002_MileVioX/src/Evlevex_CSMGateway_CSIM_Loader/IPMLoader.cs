@@ -17,6 +17,7 @@ namespace MileVio
         {
             strLogLocation = strLogLocationIN;
             loggerObj = new Logger(strLogLocation, "IPM");
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
         }
 
         #region public char EBCDIC_ASCCII(byte msgtxt)

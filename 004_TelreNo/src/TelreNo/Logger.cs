@@ -17,7 +17,7 @@ namespace TelreNo
 			string debugDate = now.Year.ToString() + now.Month.ToString().PadLeft(2, '0') + now.Day.ToString().PadLeft(2, '0');
 			lock (logLock)
 			{
-				string prgDebugLog = strLogLocation + "\\LANVEVIA_PDFReader_" + debugDate + ".log";
+				string prgDebugLog = strLogLocation + Path.DirectorySeparatorChar + "LANVEVIA_PDFReader_" + debugDate + ".log";
 				File.AppendAllText(prgDebugLog, DateTime.Now.Date.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + " :::: " + _debugMsg + Environment.NewLine);
 			}
 		}

@@ -19,7 +19,7 @@ namespace TelreNo
 
         public string[] GetObjectNames(string strCfgLocation, string strConfigName)
         {
-            string strSPXmlFile = strCfgLocation + "\\PDF_" + strConfigName + "_Config.xml";
+            string strSPXmlFile = strCfgLocation + System.IO.Path.DirectorySeparatorChar + "PDF_" + strConfigName + "_Config.xml";
             Logger objLogger = new Logger(strCfgLocation);
 
             List<string> listOfObjectNames = new List<string>();
@@ -52,7 +52,7 @@ namespace TelreNo
 
         public bool LoadCfgGivenObject(string strCfgLocation, string strConfigName, string strObjectName, out string strPageNo, out string strXPOS, out string strYPOS, out string strWidth, out string strHeight)
         {
-            string strSPXmlFile = strCfgLocation + "\\PDF_" + strConfigName + "_Config.xml";
+            string strSPXmlFile = strCfgLocation + System.IO.Path.DirectorySeparatorChar + "PDF_" + strConfigName + "_Config.xml";
             Logger objLogger = new Logger(strCfgLocation);
             strXPOS = "";
             strYPOS = "";

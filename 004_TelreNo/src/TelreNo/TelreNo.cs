@@ -108,6 +108,30 @@ namespace TelreNo
 			}
 		}
 		
+		public bool ReadPDFToText(string strPDFPath, out string strPDFText)
+		{
+			strPDFText = "";
+			try
+			{
+				using (iTextSharp.text.pdf.PdfReader PDFreader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
+				{
+					for (int page = 1; page <= PDFreader.NumberOfPages; page++)
+					{
+						ITextExtractionStrategy strategyText = new LocationTextExtractionStrategy();
+						strPDFText = strPDFText + PdfTextExtractor.GetTextFromPage(PDFreader, page, strategyText) + "\n";
+					}
+				}
+				objLogger.LogMsg("Read the text of file <" + strPDFPath + ">");
+				return true;
+			}
+			catch (Exception E)
+			{
+				objLogger.LogMsg("Exception to read the text from file <" + strPDFPath + ">");
+				objLogger.LogMsg("Exception is: " + E.Message);
+				return false;
+			}
+		}
+
 		public string PrepareInsertStatement(string strPDFPath, string strConfigName, string strTableName, string strFileNumber)
 		{
 		

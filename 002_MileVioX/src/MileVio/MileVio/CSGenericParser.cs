@@ -771,7 +771,7 @@ namespace MileVio
                         objLogger.LogMsg(iFileCount + " - Input file(s) found...");
                         for (int iFileNo = 0; iFileNo < iFileCount; iFileNo++)
                         {
-                            InputFileName = strFiles[iFileNo].Substring(strFiles[iFileNo].LastIndexOf("\\") + 1);
+                            InputFileName = strFiles[iFileNo].Substring(strFiles[iFileNo].LastIndexOf(Path.DirectorySeparatorChar) + 1);
                             objLogger.LogMsg(" Input file No [" + (iFileNo + 1) + "] was found as " + InputFileName);
                         }
                         return true;
@@ -819,7 +819,7 @@ namespace MileVio
                         objLogger.LogMsg(strFiles.Count() + " - Input file(s) to be checked for health...");
                         for (int iFileNo = 0; iFileNo < strFiles.Count(); iFileNo++)
                         {
-                            InputFileName = strFiles[iFileNo].Substring(strFiles[iFileNo].LastIndexOf("\\") + 1);
+                            InputFileName = strFiles[iFileNo].Substring(strFiles[iFileNo].LastIndexOf(Path.DirectorySeparatorChar) + 1);
                             objLogger.LogMsg(" Input file No [" + (iFileNo + 1) + "] to be checked for health is " + InputFileName);
                             switch (strHealthFunction.ToUpper())
                             { 
@@ -951,7 +951,7 @@ namespace MileVio
 
                 if (ReplaceNULLS)
                 {
-                    byte[] strFileBytes = System.IO.File.ReadAllBytes(InputFileLocation + "\\" + InputFileName);
+                    byte[] strFileBytes = System.IO.File.ReadAllBytes(InputFileLocation + Path.DirectorySeparatorChar + InputFileName);
                     for (int i = 0; i < strFileBytes.Count(); i++)
                         if (strFileBytes[i] == 0) strFileBytes[i] = Convert.ToByte(' ');
 
@@ -960,14 +960,14 @@ namespace MileVio
                 else if (ConvertPdfToText)
                 {
                     TelreNo.TelreNo objPDFReader = new TelreNo.TelreNo(objLogger.strLogLocation);
-                    if (!objPDFReader.ReadPDFToText(InputFileLocation + "\\" + InputFileName, out strFileText))
+                    if (!objPDFReader.ReadPDFToText(InputFileLocation + Path.DirectorySeparatorChar + InputFileName, out strFileText))
                     {
                         objLogger.LogMsg("Reading PDF failed check PDF log for details");
                         return "";
                     }
                 }
                 else
-                    strFileText = File.ReadAllText(InputFileLocation + "\\" + InputFileName);
+                    strFileText = File.ReadAllText(InputFileLocation + Path.DirectorySeparatorChar + InputFileName);
 
                 string strTextToBeSearched = "", strValueByRegEx = "";
 
@@ -1080,14 +1080,14 @@ namespace MileVio
                 if (ConvertPdfToText)
                 {
                     TelreNo.TelreNo objPDFReader = new TelreNo.TelreNo(objLogger.strLogLocation);
-                    if (!objPDFReader.ReadPDFToText(InputFileLocation + "\\" + InputFileName, out strFileText))
+                    if (!objPDFReader.ReadPDFToText(InputFileLocation + Path.DirectorySeparatorChar + InputFileName, out strFileText))
                     {
                         objLogger.LogMsg("Reading PDF failed check PDF log for details");
                         return null;
                     }
                 }
                 else
-                    strFileText = File.ReadAllText(InputFileLocation + "\\" + InputFileName);
+                    strFileText = File.ReadAllText(InputFileLocation + Path.DirectorySeparatorChar + InputFileName);
 
                 string strRemainingTextToBeSearched = strFileText;
                 string strTextToBeSearched = "", strCurrentCharktoBeSearched = "", strValueByRegEx = "";
@@ -1201,17 +1201,17 @@ namespace MileVio
                 else if (MCIPMFile)
                 {
                     IPMLoader iPMLoader = new IPMLoader(this.objLogger.strLogLocation);
-                    return iPMLoader.ParseFileEbcdic(InputFileLocation + "\\" + InputFileName, iFileNumber.ToString(), 0, ChannelNo.ToString(), "9");
+                    return iPMLoader.ParseFileEbcdic(InputFileLocation + Path.DirectorySeparatorChar + InputFileName, iFileNumber.ToString(), 0, ChannelNo.ToString(), "9");
                 }
                 else if (MadaDailySettlFeeFile)
                 {
                     TelreNo.TelreNo objPDFReader = new TelreNo.TelreNo(objLogger.strLogLocation);
-                    return new string[1] { objPDFReader.PrepareInsertStatement(InputFileLocation + "\\" + InputFileName, CardScheme, MainTableName, iFileNumber.ToString()) };
+                    return new string[1] { objPDFReader.PrepareInsertStatement(InputFileLocation + Path.DirectorySeparatorChar + InputFileName, CardScheme, MainTableName, iFileNumber.ToString()) };
                 }
                 else if (MadaDailySettlVATFile)
                 {
                     TelreNo.TelreNo objPDFReader = new TelreNo.TelreNo(objLogger.strLogLocation);
-                    return new string[1] { objPDFReader.PrepareInsertStatement(InputFileLocation + "\\" + InputFileName, CardScheme, MainTableName, iFileNumber.ToString()) };
+                    return new string[1] { objPDFReader.PrepareInsertStatement(InputFileLocation + Path.DirectorySeparatorChar + InputFileName, CardScheme, MainTableName, iFileNumber.ToString()) };
                 }
                 else
                 {
@@ -1389,7 +1389,7 @@ namespace MileVio
 
                 objLogger.LogMsg("Start Parsing XML File !!");
                 XmlDocument document = new XmlDocument();
-                document.Load(InputFileLocation + "\\" + InputFileName);
+                document.Load(InputFileLocation + Path.DirectorySeparatorChar + InputFileName);
 
                 XmlElement root = document.DocumentElement;
                 string[] strInsStms = new string[root.SelectNodes("descendant::*").Count];
@@ -1512,7 +1512,7 @@ namespace MileVio
                 bool blnInQuote = false;
                 objLogger.LogMsg("Start Parsing Leveled XML File !!");
                 XmlDocument document = new XmlDocument();
-                document.Load(InputFileLocation + "\\" + InputFileName);
+                document.Load(InputFileLocation + Path.DirectorySeparatorChar + InputFileName);
                 document=RemoveAllNamespaces(document);
                 XmlElement root = document.DocumentElement;
                 string[] strInsStms = new string[root.SelectNodes("descendant::*").Count];
@@ -1614,7 +1614,7 @@ namespace MileVio
             {
 
                 objLogger.LogMsg("Start Parsing Line by Line and Fields with Offset-Length !!");
-                string[] strLines = File.ReadAllLines(InputFileLocation + "\\" + InputFileName);
+                string[] strLines = File.ReadAllLines(InputFileLocation + Path.DirectorySeparatorChar + InputFileName);
                 string[] strInsStms = new string[strLines.Length];
 
                 bool blnIgnoreSQuote = false;
@@ -1766,7 +1766,7 @@ namespace MileVio
             {
 
                 objLogger.LogMsg("Start Parsing Line by Line and Fields with Delimiter !!");
-                string[] strLines = File.ReadAllLines(InputFileLocation + "\\" + InputFileName);
+                string[] strLines = File.ReadAllLines(InputFileLocation + Path.DirectorySeparatorChar + InputFileName);
                 string[] strInsStms = new string[strLines.Length];
                 string[] sLnSplits;
 
@@ -1905,9 +1905,9 @@ namespace MileVio
                     objLogger.LogMsg(iFileCount + " - Input file(s) found...");
                     for (int iFileNo = 0; iFileNo < iFileCount; iFileNo++)
                     {
-                        string sFileName = strFiles[iFileNo].Substring(strFiles[iFileNo].LastIndexOf("\\") + 1);
+                        string sFileName = strFiles[iFileNo].Substring(strFiles[iFileNo].LastIndexOf(Path.DirectorySeparatorChar) + 1);
                         objLogger.LogMsg("Moving Input file No [" + (iFileNo + 1) + "] " + strFiles[iFileNo]);
-                        File.Move(strFiles[iFileNo], ProcessedFileLocation + "\\" + sFileName);
+                        File.Move(strFiles[iFileNo], ProcessedFileLocation + Path.DirectorySeparatorChar + sFileName);
 
                     }
                     return true;

@@ -25,7 +25,7 @@ namespace MileVio
 
             lock (logLock)
             {
-                string m_strFileName = strLogLocation + @"\Logs\LANVEVIA_LOADER_" + strCSName + "_" + strLogNameSuffix + ".log";
+                string m_strFileName = strLogLocation + Path.DirectorySeparatorChar + "Logs" + Path.DirectorySeparatorChar + "LANVEVIA_LOADER_" + strCSName + "_" + strLogNameSuffix + ".log";
 
                 File.AppendAllText(m_strFileName, DateTime.Now.Date.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + " :::: " + _debugMsg + Environment.NewLine);
             }

@@ -17,10 +17,10 @@ namespace ProcedureProcess
         {
             var target = "";
             var varP = Environment.GetEnvironmentVariable(envVar);
-            if (File.Exists(varP + "\\" + fileName + "_DB_Config.xml"))
+            if (File.Exists(varP + Path.DirectorySeparatorChar + fileName + "_DB_Config.xml"))
             {
                 Console.WriteLine(@" ============ Assign values starting   ============ ");
-                using (var reader = new XmlTextReader(varP + "\\" + fileName + "_DB_Config.xml"))
+                using (var reader = new XmlTextReader(varP + Path.DirectorySeparatorChar + fileName + "_DB_Config.xml"))
                 {
                     reader.XmlResolver = null;
                     while (reader.Read())
@@ -47,7 +47,7 @@ namespace ProcedureProcess
             else
             {
                 Console.WriteLine(@"File not found for this path");
-                throw new FileNotFoundException(varP + "\\" + fileName + "_DB_Config.xml");
+                throw new FileNotFoundException(varP + Path.DirectorySeparatorChar + fileName + "_DB_Config.xml");
             }
         }
 

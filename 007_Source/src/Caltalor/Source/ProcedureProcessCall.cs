@@ -87,10 +87,10 @@ namespace ProcedureProcess
         private void takeConfigParam(string varPath, string fileName)
         {
             String target = "";
-            if (File.Exists(varPath + "\\" + fileName + FILE_END))
+            if (File.Exists(varPath + Path.DirectorySeparatorChar + fileName + FILE_END))
             {
                 Console.WriteLine(" ============ Assign values to lists starting   ============ ");
-                XmlTextReader reader = new XmlTextReader(varPath + "\\" + fileName + FILE_END);
+                XmlTextReader reader = new XmlTextReader(varPath + Path.DirectorySeparatorChar + fileName + FILE_END);
                 reader.XmlResolver = null;
                 while (reader.Read())
                 {
@@ -117,7 +117,7 @@ namespace ProcedureProcess
             else
             {
                 Console.WriteLine("File not found for this path");
-                Console.WriteLine(varPath + "\\" + fileName + FILE_END);
+                Console.WriteLine(varPath + Path.DirectorySeparatorChar + fileName + FILE_END);
             }
         }
 
@@ -234,7 +234,7 @@ namespace ProcedureProcess
                 Console.WriteLine(appendDate() + "============ After da Filled ============");
 
                 string content = "";
-                ouputReader = new StreamWriter(dB.outputPath() + "\\" + outputFileName + ".txt");
+                ouputReader = new StreamWriter(dB.outputPath() + Path.DirectorySeparatorChar + outputFileName + ".txt");
 
 
                 if (command.Parameters.IndexOf("p_resp") != -1)
@@ -284,7 +284,7 @@ namespace ProcedureProcess
                 }
                 Console.WriteLine(appendDate() + " Content ::::: " + content + " :::::");
 
-                outputFilepath = dB.outputPath() + "\\" + outputFileName + ".txt";
+                outputFilepath = dB.outputPath() + Path.DirectorySeparatorChar + outputFileName + ".txt";
 
                 Console.WriteLine(appendDate() + "File path  " + outputFilepath + " has been created");
                 Console.WriteLine(appendDate() + "Process end secssfully");

@@ -49,7 +49,7 @@ namespace BelvoNia
 
         public virtual Boolean LoadSPConfiguration(String strLogLocation, String strCardScheme, JObject content, string strFuncName, out string strProcName, out string[,] strInParameters, out string[,] stroutParameters)
         {
-            string strFilePath = strLogLocation + "\\" + strCardScheme + "_DB_Config.xml";
+            string strFilePath = strLogLocation + Path.DirectorySeparatorChar + strCardScheme + "_DB_Config.xml";
             Logger tObjLogger = new Logger(strLogLocation, strCardScheme);
             strProcName = "";
             strInParameters = null;
@@ -134,7 +134,7 @@ namespace BelvoNia
             CSGenericParser objCS = new CSGenericParser(strLogLocationIN, strProcDate);
             CSFileJobProcessor objCFJP;
             Channels_Process_log objProcessData;
-            if (!objCS.Load(strLogLocationIN + "\\" + strCSName + "_Config.xml", ref strRetJob))
+            if (!objCS.Load(strLogLocationIN + Path.DirectorySeparatorChar + strCSName + "_Config.xml", out strRetJob))
             {
                 strResMsg = "The XML Configuration was not loadded!";
                 return -1;
@@ -225,7 +225,7 @@ namespace BelvoNia
 		   strCSName = objCS.CardScheme;
            for (int i = 0; i < iNoOfFiles; i++)
                 {
-                objCS.InputFileName = strFileNames[i].Substring(strFileNames[i].LastIndexOf("\\") + 1);
+                objCS.InputFileName = strFileNames[i].Substring(strFileNames[i].LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 if (objCS.CheckProcessLog)
                     {//Check Previous Day File is Processed or NOT
                         if (!objCFJP.CheckPreviousDayFileProcessed(strProcDate, objCS.ChannelNo.ToString().Trim()))
