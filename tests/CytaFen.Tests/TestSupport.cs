@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
@@ -42,6 +43,56 @@ namespace CytaFen.Tests
         public static void Execute(string strSql)
         {
             Assert.True(NewDB().ExecuteNonQuery(strSql, null, null, out int iOut), strSql);
+        }
+
+        /// <summary>Writes TEST_Config.xml with the given settings over the defaults and loads it as Load_CS does.</summary>
+        public static CSGenericParser LoadParser(string strDir, params string[] arrSettings)
+        {
+            Dictionary<string, string> dictSettings = new Dictionary<string, string>
+            {
+                { "CardScheme", "TEST" }, { "InputFileLocation", strDir }, { "InputFileName", "TEST_YYMMDD*.TXT" },
+                { "FileNameDtFmt", "YYMMDD" }, { "TempTableName", "T_TEMP" }, { "MinNoOfFilesToProcess", "1" },
+                { "MaxNoOfFilesToProcess", "1" }, { "TrimResults", "true" }, { "AddFileNumber", "true" }
+            };
+            for (int i = 0; i < arrSettings.Length; i += 2) dictSettings[arrSettings[i]] = arrSettings[i + 1];
+            string strConfig = Path.Combine(strDir, "TEST_Config.xml");
+            File.WriteAllText(strConfig, "<GenericParser>" + string.Concat(dictSettings.Select(s => "<" + s.Key + ">" + s.Value + "</" + s.Key + ">")) + "</GenericParser>");
+
+            CSGenericParser objCS = new CSGenericParser(strDir, "230115");
+            Assert.True(objCS.Load(strConfig, out string strLic));
+            Assert.Equal("Invalid License", strLic);
+            objCS.iFileNumber = 7;
+            return objCS;
+        }
+
+        /// <summary>A parser on one input file: the record layouts that Load would have read, then the file as Load_CS sets it.</summary>
+        public static CSGenericParser ParserOn(string strFileName, string strContent, string[] arrSettings, params CSGenericParser.ListTrnRcs[] arrRecords)
+        {
+            string strDir = NewFolder();
+            File.WriteAllText(Path.Combine(strDir, strFileName), strContent);
+            CSGenericParser objCS = LoadParser(strDir, arrSettings);
+            objCS.lstTrnRcs = arrRecords;
+            objCS.InputFileName = strFileName;
+            return objCS;
+        }
+
+        public static CSGenericParser.ListColumnDetailsElement Col(string strName, string strMapping, string strValueType, string strValue = "", string strMappingType = "VARCHAR2")
+        {
+            return new CSGenericParser.ListColumnDetailsElement(false)
+            {
+                ColumnName = strName, MappingColumn = strMapping, ValueType = strValueType, Value = strValue, MappingColumnType = strMappingType
+            };
+        }
+
+        public static CSGenericParser.ListTrnRcs Rcd(string strRcdID, params CSGenericParser.ListColumnDetailsElement[] arrColumns)
+        {
+            return new CSGenericParser.ListTrnRcs { strRcdID = strRcdID, lstColumnDetails = arrColumns };
+        }
+
+        /// <summary>The statements as one begin ... end; block, the way Load_CS batches them.</summary>
+        public static string Batch(string[] arrQueries)
+        {
+            return "begin " + string.Concat(arrQueries.Select((q, i) => q + ";\n" + (i == 0 ? "commit;\n" : ""))) + " end;";
         }
 
         public static string CytaFenDir
