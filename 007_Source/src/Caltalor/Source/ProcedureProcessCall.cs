@@ -191,7 +191,7 @@ namespace ProcedureProcess
 
                     Console.WriteLine(appendDate() + " input value tag : " + inputValueTag + " - oracle type : " + oracleType.ToString());
 
-                    command.Parameters.Add(inputValueTag, oracleType).Direction = ParameterDirection.Input;
+                    command.Parameters.Add(listInputName[i], oracleType).Direction = ParameterDirection.Input;
                 }
 
                 Console.WriteLine(appendDate() + "Setup input values Done.");
