@@ -3,7 +3,7 @@ namespace CrystalAnalysisCommonControlsLib
     using System.Runtime.InteropServices;
 
     [TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
-    public sealed class _ISAValueGridControlEvents_SinkHelper : _ISAValueGridControlEvents
+    public sealed partial class _ISAValueGridControlEvents_SinkHelper : _ISAValueGridControlEvents
     {
         // Fields
         public _ISAValueGridControlEvents_OnContextMenuEventHandler m_OnContextMenuDelegate;

@@ -6,7 +6,7 @@ namespace CrystalAnalysisCommonControlsLib
 {
 	[TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	[ClassInterface(ClassInterfaceType.None)]
-	public sealed class _CrystalGridEvents_SinkHelper:  _CrystalGridEvents  
+	public sealed partial class _CrystalGridEvents_SinkHelper:  _CrystalGridEvents  
 	{
 		public _CrystalGridEvents_RequestDeferredValueEventHandler m_RequestDeferredValueDelegate;
 		public _CrystalGridEvents_DrawCellEventHandler m_DrawCellDelegate;
@@ -160,7 +160,7 @@ namespace CrystalAnalysisCommonControlsLib
 		}
 	}
 	
-	internal sealed class _ISAValueGridControlEvents_EventProvider:_ISAValueGridControlEvents_Event 
+	internal sealed partial class _ISAValueGridControlEvents_EventProvider:_ISAValueGridControlEvents_Event 
 		,System.IDisposable
 	{
 		

@@ -1,0 +1,6 @@
+namespace CrystalClientDocLib
+{
+    using System.Runtime.InteropServices;
+    [ComVisible(false)]
+    public delegate void _ISCDClientDocumentEvents_OnSavedEventHandler([In][MarshalAs(UnmanagedType.Interface)] ClientDocument ThisDocument);
+}
