@@ -86,6 +86,7 @@ namespace CytaFen.Tests
             }, arrStatements);
 
             CSFileJobProcessor objCFJP = new CSFileJobProcessor(objCS.InputFileLocation, ConnectionString, "TEST");
+            Execute("delete from channels_tran_mds_temp where file_number = " + iFileNumber);
             Assert.True(objCFJP.localDB.ExecuteNonQuery(Batch(arrStatements), null, null, out int iRet));
             DataTable dt = Query("select msg_type, tran_amount, rrn, financial_flag, log_date is not null from channels_tran_mds_temp where file_number = " + iFileNumber + " order by rrn");
             Assert.Equal(new object[] { "1240", 123.45m, "12345678", "1", true }, dt.Rows[0].ItemArray);

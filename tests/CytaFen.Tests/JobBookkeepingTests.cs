@@ -69,7 +69,7 @@ namespace CytaFen.Tests
         [Fact]
         public void PreviousDayFileIsLookedUpByChannel()
         {
-            string strDay = new DateTime(2001, 1, 1).AddDays(new Random().Next(0, 9000)).ToString("yyMMdd");
+            string strDay = new DateTime(1990, 1, 1).AddDays(new Random().Next(0, 3000)).ToString("yyMMdd");
             string strPrevDay = DateTime.ParseExact(strDay, "yyMMdd", null).AddDays(-1).ToString("yyMMdd");
             TestSupport.Execute("delete from channels_process_log where file_date = '" + strPrevDay + "'");
             TestSupport.Execute("delete from master_process_log where file_date = '" + strPrevDay + "'");
