@@ -14,8 +14,6 @@ namespace CytaFen.Tests
     /// <summary>Jobs 9 to 12 (TelreNo) and 5f, 5h (the parser's PDF inputs).</summary>
     public class PdfTests
     {
-        private static string Today { get { return DateTime.Now.ToString("yyyyMMdd"); } }
-
         /// <summary>A PDF of pages 120 x 60 points with text in Helvetica 10 at the given points.</summary>
         private static void WritePdf(string strPath, int iPages, params (int iPage, double dX, double dY, string strText)[] arrTexts)
         {
@@ -48,7 +46,7 @@ namespace CytaFen.Tests
 
         private static string PdfLog(string strDir)
         {
-            return File.ReadAllText(Path.Combine(strDir, "LANVEVIA_PDFReader_" + Today + ".log"));
+            return File.ReadAllText(Path.Combine(strDir, "LANVEVIA_PDFReader_" + TestSupport.Today + ".log"));
         }
 
         [Fact]

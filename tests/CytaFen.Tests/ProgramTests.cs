@@ -7,8 +7,6 @@ namespace CytaFen.Tests
     /// <summary>Job 1: the console program as a user runs it.</summary>
     public class ProgramTests
     {
-        private static string Today { get { return DateTime.Now.ToString("yyyyMMdd"); } }
-
         [Fact]
         public void ShippedConfigStopsAtTheLicenceAndLogs()
         {
@@ -17,10 +15,10 @@ namespace CytaFen.Tests
 
             Assert.Contains("The Return Code is <-2>", strOut);
             Assert.Contains("The Product License is tempered or is not valid for this CardScheme!", strOut);
-            string strConsoleLog = File.ReadAllText(Path.Combine(strWork, "LANVEVIA_LOADER_CONSOLE_" + Today + ".log"));
+            string strConsoleLog = File.ReadAllText(Path.Combine(strWork, "LANVEVIA_LOADER_CONSOLE_" + TestSupport.Today + ".log"));
             Assert.Contains("Processing For AMEX-230115", strConsoleLog);
             Assert.Contains("Response Code = -2", strConsoleLog);
-            string strParserLog = File.ReadAllText(Path.Combine(TestSupport.CytaFenDir, "Logs", "LANVEVIA_LOADER_AMEX_" + Today + ".log"));
+            string strParserLog = File.ReadAllText(Path.Combine(TestSupport.CytaFenDir, "Logs", "LANVEVIA_LOADER_AMEX_" + TestSupport.Today + ".log"));
             Assert.Contains("Configuration Loaded Successfully!!", strParserLog);
         }
 
@@ -32,7 +30,7 @@ namespace CytaFen.Tests
 
             Assert.Contains("The Return Code is <-1000>", strOut);
             Assert.Contains("Invalid Number of Arguments", strOut);
-            Assert.Contains("Response Code = -1000", File.ReadAllText(Path.Combine(strWork, "LANVEVIA_LOADER_CONSOLE_" + Today + ".log")));
+            Assert.Contains("Response Code = -1000", File.ReadAllText(Path.Combine(strWork, "LANVEVIA_LOADER_CONSOLE_" + TestSupport.Today + ".log")));
         }
 
         [Fact]

@@ -23,6 +23,9 @@ namespace CytaFen.Tests
             return strDir;
         }
 
+        /// <summary>The date suffix of the day's log files.</summary>
+        public static string Today { get { return DateTime.Now.ToString("yyyyMMdd"); } }
+
         public static string Unique(string strPrefix)
         {
             return strPrefix + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpperInvariant();
