@@ -38,7 +38,7 @@ namespace System.Data.OracleClient
         public object Value { get { return strText; } }
     }
 
-    public sealed class OracleConnection : IDisposable
+    public sealed class OracleConnection
     {
         private NpgsqlConnection pgCon;
         private string strConnectionString = "";
@@ -74,8 +74,6 @@ namespace System.Data.OracleClient
                 pgCon = null;
             }
         }
-
-        public void Dispose() { Close(); }
 
         private static string ToPgConnectionString(string strOracle)
         {
