@@ -2,7 +2,8 @@
 // Only the members the loader and Caltalor call; the work is handed to PostgreSQL through Npgsql.
 // "Data Source=D; User Id=U; Password=P" is database D on localhost with user U.
 // Oracle text is rewritten for PostgreSQL: begin ... end; blocks run as DO, X.nextval, sysdate,
-// "returning C into :P", and stored procedures are called as CALL proc(name => :name, outname => NULL).
+// "returning C into :P" outside quoted text, an empty literal '' as NULL (as Oracle reads it),
+// and stored procedures are called as CALL proc(name => :name, outname => NULL).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -231,12 +232,18 @@ namespace System.Data.OracleClient
 
         private static string ToPgText(string strSql)
         {
-            string strPg = Regex.Replace(strSql, @"\b(\w+(?:\.\w+)?)\.nextval\b", "nextval('$1')", RegexOptions.IgnoreCase);
-            strPg = Regex.Replace(strPg, @"\bsysdate\b", "localtimestamp", RegexOptions.IgnoreCase);
-            strPg = Regex.Replace(strPg, @"(\breturning\s+\w+)\s+into\s+:\w+", "$1", RegexOptions.IgnoreCase);
+            // Quoted text is kept as written, except '' which Oracle reads as NULL; the rest is rewritten.
+            string strPg = Regex.Replace(strSql, @"'(?:[^']|'')*'|[^']+", m => m.Value == "''" ? "NULL" : m.Value.StartsWith("'") ? m.Value : ToPgWords(m.Value));
             if (Regex.IsMatch(strPg, @"^\s*begin\b", RegexOptions.IgnoreCase))
                 strPg = "DO $b$ " + strPg + " $b$";
             return strPg;
+        }
+
+        private static string ToPgWords(string strPart)
+        {
+            string strPg = Regex.Replace(strPart, @"\b(\w+(?:\.\w+)?)\.nextval\b", "nextval('$1')", RegexOptions.IgnoreCase);
+            strPg = Regex.Replace(strPg, @"\bsysdate\b", "localtimestamp", RegexOptions.IgnoreCase);
+            return Regex.Replace(strPg, @"(\breturning\s+\w+)\s+into\s+:\w+", "$1", RegexOptions.IgnoreCase);
         }
     }
 

@@ -1,4 +1,6 @@
+using System;
 using System.Data;
+using System.Linq;
 using MileVio;
 using Xunit;
 using static CytaFen.Tests.TestSupport;
@@ -13,6 +15,14 @@ namespace CytaFen.Tests
         private static CSGenericParser.ListColumnDetailsElement At(string strName, string strMapping, int iOffset, int iLength, string strMappingType = "VARCHAR2")
         {
             return Col(strName, strMapping, "File", "", strMappingType) with { iOffset = iOffset, iLength = iLength };
+        }
+
+        /// <summary>Loads the statements as one batch through localDB, as Load_CS does, then reads the table back.</summary>
+        private static DataTable LoadAndQuery(CSGenericParser objCS, string[] arrQueries, string strSelect)
+        {
+            CSFileJobProcessor objCFJP = new CSFileJobProcessor(objCS.objLogger.strLogLocation, ConnectionString, "TEST");
+            Assert.True(objCFJP.localDB.ExecuteNonQuery(Batch(arrQueries), null, null, out int iRet));
+            return Query(strSelect);
         }
 
         private static CSGenericParser.ListTrnRcs[] OffsetLayout()
@@ -65,12 +75,12 @@ namespace CytaFen.Tests
             string strTemp = Unique("T_OFF_");
             Execute("create table " + strTemp + " (card varchar(19), amount numeric, name varchar(20), file_number numeric, record_date timestamp, recap varchar(3), src varchar(4), fee numeric)");
             CSGenericParser.ListTrnRcs[] arrLayout = OffsetLayout();
-            CSGenericParser objCS = ParserOn("TEST_230115.TXT", "H001\nD4111111111111111000012345O'Neil  \n", new[] { "FileType", "OffSetLengthFile", "TempTableName", strTemp }, arrLayout[1]);
-            CSFileJobProcessor objCFJP = new CSFileJobProcessor(objCS.objLogger.strLogLocation, ConnectionString, "TEST");
+            CSGenericParser objCS = ParserOn("TEST_230115.TXT", "H001\nD4111111111111111000012345O'Neil  \nD5500000000000004         SYSDATE \n",
+                new[] { "FileType", "OffSetLengthFile", "TempTableName", strTemp }, arrLayout[1]);
 
-            Assert.True(objCFJP.localDB.ExecuteNonQuery(Batch(objCS.prepareInsertStatements()), null, null, out int iRet));
-            DataRow objRow = Query("select card, amount, name, file_number, recap, fee, record_date is not null from " + strTemp).Rows[0];
-            Assert.Equal(new object[] { "4111111111111111", 12345m, "O'Neil", 7m, "", 1000m, true }, objRow.ItemArray);
+            DataTable dt = LoadAndQuery(objCS, objCS.prepareInsertStatements(), "select card, amount, name, file_number, recap, fee, record_date is not null from " + strTemp + " order by card");
+            Assert.Equal(new object[] { "4111111111111111", 12345m, "O'Neil", 7m, DBNull.Value, 1000m, true }, dt.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "5500000000000004", DBNull.Value, "SYSDATE" }, dt.Rows[1].ItemArray.Take(3));
         }
 
         [Fact]

@@ -67,10 +67,12 @@ namespace CytaFen.Tests
             int iFileNumber = new Random().Next(100000, 900000);
             byte[] arrFile = Blocked(new[]
             {
+                Message("1644", (24, "697"), (48, "0120105005ABCDE"), (71, "00000001")),
                 Financial("1240", "000012345678", "0023003POI0158003ABC"),
                 Financial("1240", "000000000042", "0025007R2301150158003ABC"),
                 Message("1644", (2, "165412345678901234"), (3, "000000"), (4, "000000012345"), (12, "230115143015"), (24, "697"), (37, "987654321012"),
-                    (38, "A1B2C3"), (41, "TERM0001"), (42, "MERCHANT0000001"), (48, "0220105005ABCDE0023003POI"), (49, "682"))
+                    (38, "A1B2C3"), (41, "TERM0001"), (42, "MERCHANT0000001"), (48, "0220105005ABCDE0023003POI"), (49, "682")),
+                Message("1644", (24, "695"), (48, "0120105005ABCDE"), (71, "00000005"))
             });
             CSGenericParser objCS = ParserOn("MCIPM_230115.IPM", "", new[] { "FileType", "MCIPM", "ChannelNo", "4" });
             File.WriteAllBytes(Path.Combine(objCS.InputFileLocation, objCS.InputFileName), arrFile);
@@ -83,14 +85,16 @@ namespace CytaFen.Tests
                 Expected("1240", "12345678", "345678", strFileNumber, "4", "200", "1"),
                 Expected("1240", "42", "42", strFileNumber, "4", "200", "0"),
                 Expected("1644", "987654321012", "321012", strFileNumber, "4", "697", "2")
-            }, arrStatements);
+            }, arrStatements.Skip(1).Take(3));
+            Assert.Equal(5, arrStatements.Length);
 
             CSFileJobProcessor objCFJP = new CSFileJobProcessor(objCS.InputFileLocation, ConnectionString, "TEST");
             Execute("delete from channels_tran_mds_temp where file_number = " + iFileNumber);
             Assert.True(objCFJP.localDB.ExecuteNonQuery(Batch(arrStatements), null, null, out int iRet));
             DataTable dt = Query("select msg_type, tran_amount, rrn, financial_flag, log_date is not null from channels_tran_mds_temp where file_number = " + iFileNumber + " order by rrn");
             Assert.Equal(new object[] { "1240", 123.45m, "12345678", "1", true }, dt.Rows[0].ItemArray);
-            Assert.Equal(3, dt.Rows.Count);
+            Assert.Equal(5, dt.Rows.Count);
+            Assert.Equal(new object[] { "1644", DBNull.Value, DBNull.Value, "2", true }, dt.Rows[4].ItemArray);
         }
 
         [Fact]
