@@ -111,17 +111,24 @@ namespace CytaFen.Tests
         [Fact]
         public void XmlReadsElementsAndAttributes()
         {
-            string strXml = "<Settlement><Batch><Txn id=\" 101 \"><Card> 4111 </Card><Merchant>Fish &amp;amp; Chip's</Merchant></Txn>"
+            string strTemp = Unique("T_XML_");
+            Execute("create table " + strTemp + " (txn_id varchar(5), card varchar(19), merchant varchar(30), file_number numeric, record_date timestamp, fee numeric, src varchar(10))");
+            string strXml = "<Settlement><Batch><Txn id=\" 101 \"><Card> 4111 </Card><Merchant>Fish &amp;amp; O&amp;#39;Brien's</Merchant></Txn>"
                 + "<Txn id=\"102\"><Card>5500</Card></Txn></Batch><Other><Txn id=\"9\"/></Other></Settlement>";
             CSGenericParser.ListTrnRcs objRcd = Rcd("Batch", Col("id", "TXN_ID", "File") with { ColumnType = "Attribute" }, Col("Card", "CARD", "File"),
-                Col("Merchant", "MERCHANT", "File"), Col("FILE_NUMBER", "FILE_NUMBER", "Fixed"));
+                Col("Merchant", "MERCHANT", "File"), Col("FILE_NUMBER", "FILE_NUMBER", "Fixed"), Col("RECORD_DATE", "RECORD_DATE", "Fixed", "sysdate"),
+                Col("FEE", "FEE", "Fixed", "2.5", "NUMBER"), Col("SRC", "SRC", "Fixed", "XMLFEED"));
+            CSGenericParser objCS = ParserOn("TEST_230115.XML", strXml, new[] { "FileType", "XML", "HtmlDecode", "true", "TempTableName", strTemp }, objRcd);
 
+            string[] arrStatements = objCS.prepareInsertStatements();
             Assert.Equal(new[]
             {
-                "Insert into T_TEMP ( TXN_ID, CARD, MERCHANT, FILE_NUMBER  ) values ( '101', '4111', 'Fish & Chip''s', '7' )",
-                "Insert into T_TEMP ( TXN_ID, CARD, MERCHANT, FILE_NUMBER  ) values ( '102', '5500', '', '7' )"
-            }, ParserOn("TEST_230115.XML", strXml, new[] { "FileType", "XML", "HtmlDecode", "true" }, objRcd).prepareInsertStatements());
-            Assert.Equal("Insert into T_TEMP ( TXN_ID, CARD, MERCHANT, FILE_NUMBER  ) values ( ' 101 ', ' 4111 ', 'Fish &amp; Chip''s', '7' )",
+                "Insert into " + strTemp + " ( TXN_ID, CARD, MERCHANT, FILE_NUMBER, RECORD_DATE, FEE, SRC  ) values ( '101', '4111', 'Fish & O''Brien''s', '7', sysdate, 2.5, 'XMLFEED' )",
+                "Insert into " + strTemp + " ( TXN_ID, CARD, MERCHANT, FILE_NUMBER, RECORD_DATE, FEE, SRC  ) values ( '102', '5500', '', '7', sysdate, 2.5, 'XMLFEED' )"
+            }, arrStatements);
+            Assert.Equal(new object[] { "Fish & O'Brien's", 2.5m, "XMLFEED", true },
+                LoadAndQuery(objCS, arrStatements, "select merchant, fee, src, record_date is not null from " + strTemp + " order by txn_id").Rows[0].ItemArray);
+            Assert.Equal("Insert into T_TEMP ( TXN_ID, CARD, MERCHANT, FILE_NUMBER, RECORD_DATE, FEE, SRC  ) values ( ' 101 ', ' 4111 ', 'Fish &amp; O&#39;Brien''s', '7', sysdate, 2.5, 'XMLFEED' )",
                 ParserOn("TEST_230115.XML", strXml, new[] { "FileType", "XML", "TrimResults", "false" }, objRcd).prepareInsertStatements()[0]);
             Assert.Null(ParserOn("TEST_230115.XML", "<Settlement>", new[] { "FileType", "XML" }, objRcd).prepareInsertStatements());
         }
@@ -129,16 +136,22 @@ namespace CytaFen.Tests
         [Fact]
         public void LeveledXmlDropsNamespacesAndReadsRowsByXPath()
         {
+            string strTemp = Unique("T_LVL_");
+            Execute("create table " + strTemp + " (card varchar(19), amount numeric, src varchar(10), settl_date varchar(6), file_number numeric, record_date timestamp)");
             string strXml = "<Report xmlns=\"urn:settlement\"><Header><Date>230115</Date></Header><Rows><Row><Card> 4111 </Card><Amt><Value>12.50</Value></Amt></Row>"
                 + "<Row><Card>O'Hara</Card></Row></Rows></Report>";
-            CSGenericParser.ListTrnRcs objRcd = Rcd("Rows/Row", Col("Card", "CARD", "File"), Col("Amt/Value", "AMOUNT", "File"),
+            CSGenericParser.ListTrnRcs objRcd = Rcd("Rows/Row", Col("Card", "CARD", "File"), Col("Amt/Value", "AMOUNT", "File"), Col("SRC", "SRC", "Fixed", "XMLFEED"),
                 Col("../../Header/Date", "SETTL_DATE", "File"), Col("FILE_NUMBER", "FILE_NUMBER", "Fixed"), Col("RECORD_DATE", "RECORD_DATE", "Fixed", "sysdate"));
+            CSGenericParser objCS = ParserOn("TEST_230115.XML", strXml, new[] { "FileType", "LeveledXML", "TempTableName", strTemp }, objRcd);
 
+            string[] arrStatements = objCS.prepareInsertStatements();
             Assert.Equal(new[]
             {
-                "Insert into T_TEMP ( CARD, AMOUNT, SETTL_DATE, FILE_NUMBER, RECORD_DATE  ) values ( '4111', '12.50', '230115', '7', sysdate )",
-                "Insert into T_TEMP ( CARD, AMOUNT, SETTL_DATE, FILE_NUMBER, RECORD_DATE  ) values ( 'O''Hara', '', '230115', '7', sysdate )"
-            }, ParserOn("TEST_230115.XML", strXml, new[] { "FileType", "LeveledXML" }, objRcd).prepareInsertStatements());
+                "Insert into " + strTemp + " ( CARD, AMOUNT, SRC, SETTL_DATE, FILE_NUMBER, RECORD_DATE  ) values ( '4111', '12.50', 'XMLFEED', '230115', '7', sysdate )",
+                "Insert into " + strTemp + " ( CARD, AMOUNT, SRC, SETTL_DATE, FILE_NUMBER, RECORD_DATE  ) values ( 'O''Hara', '', 'XMLFEED', '230115', '7', sysdate )"
+            }, arrStatements);
+            Assert.Equal(new object[] { "O'Hara", DBNull.Value, "XMLFEED" },
+                LoadAndQuery(objCS, arrStatements, "select card, amount, src from " + strTemp + " order by card").Rows[1].ItemArray);
         }
     }
 }

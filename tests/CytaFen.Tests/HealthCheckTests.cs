@@ -45,6 +45,21 @@ namespace CytaFen.Tests
         }
 
         [Fact]
+        public void EveryDayFileIsChecked()
+        {
+            string strDir = TestSupport.NewFolder();
+            File.WriteAllText(Path.Combine(strDir, "TEST_230115A.TXT"), "H,1\nD,1\nT,1\n");
+            File.WriteAllText(Path.Combine(strDir, "TEST_230115B.TXT"), "H,1\nD,1\nT,1\n");
+            CSGenericParser objCS = TestSupport.LoadParser(strDir, "Delimiter", ",", "MaxNoOfFilesToProcess", "2");
+            Assert.True(objCS.checkInputFileExists(out int iNoOfFiles, out string[] strFileNames));
+            // The file that checkInputFileExists did not leave in InputFileName gets a wrong footer.
+            File.WriteAllText(Path.Combine(strDir, objCS.InputFileName.EndsWith("A.TXT") ? "TEST_230115B.TXT" : "TEST_230115A.TXT"), "H,1\nD,1\nT,4\n");
+
+            Assert.False(objCS.CheckFileHealth("FOOTERCOUNT", out string strMessage));
+            Assert.Equal("Health Check Failed: Footer Count does not match the number of Records in the File", strMessage);
+        }
+
+        [Fact]
         public void UnknownCheckIsRefused()
         {
             Assert.False(Check("CHECKSUM", "H,1\nT,0\n", out string strMessage));

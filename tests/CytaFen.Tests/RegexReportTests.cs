@@ -25,10 +25,12 @@ namespace CytaFen.Tests
                 Rx("TOTAL", @"(?<=TOTAL: )\d+") with { AmountDividedBy = 100 },
                 Rx("CARD", @"(?<=TXN )\d{4}", "BEGIN TXNS", "END TXNS") with { ValueRecusive = true },
                 Rx("AMOUNT", @"(?<=AMT )[\d,.]+(CR|DR)", "BEGIN TXNS", "END TXNS") with { ValueRecusive = true, AmountContainsComma = true, AmountSignPosition = "R" },
-                Col("FILE_NUMBER", "FILE_NUMBER", "Fixed")));
+                Col("FILE_NUMBER", "FILE_NUMBER", "Fixed")),
+                Rcd(null, Rx("TOTAL", @"(?<=TOTAL: )\d+"), Col("FILE_NUMBER", "FILE_NUMBER", "Fixed")) with { strTempTable = "T_SUM" });
 
             Assert.Equal(new[]
             {
+                "Insert into T_SUM ( TOTAL, FILE_NUMBER  ) values ( '000125450', '7'  ) ",
                 "Insert into T_TEMP ( SETTL_DATE, MERCHANT, TOTAL, CARD, AMOUNT, FILE_NUMBER  ) values ( '20230116', 'O''Brien Stores', '1254.5', '4111', '1234.50', '7'  ) ",
                 "Insert into T_TEMP ( SETTL_DATE, MERCHANT, TOTAL, CARD, AMOUNT, FILE_NUMBER  ) values ( '20230116', 'O''Brien Stores', '1254.5', '5500', '20.00', '7'  ) "
             }, objCS.prepareInsertStatements());
@@ -58,9 +60,12 @@ namespace CytaFen.Tests
                 Rx("REF", @"REF  \d+"),
                 Rx("SIGN", @"(?<=\.\d\d)DR") with { ReplaceAmountSign = true },
                 Rx("REV", @"\d+\.\d+(?=DR)") with { ReverseAmountSign = true },
-                Rx("MISSING", ".*", "NOPE", "EOF")));
+                Rx("MISSING", ".*", "NOPE", "EOF"),
+                Rx("NO_SECTION", @"\d+", "NOPE", "EOF") with { ValueRecusive = true },
+                Rx("LATE_START", @"\d+", "20.00", "REF") with { ValueRecusive = true }));
 
-            Assert.Equal("Insert into T_TEMP ( REF, SIGN, REV, MISSING  ) values ( '" + strRef + "', 'DB', '-20', ''  ) ", Assert.Single(objCS.prepareInsertStatements()));
+            Assert.Equal("Insert into T_TEMP ( REF, SIGN, REV, MISSING, NO_SECTION, LATE_START  ) values ( '" + strRef + "', 'DB', '-20', '', '', ''  ) ",
+                Assert.Single(objCS.prepareInsertStatements()));
         }
     }
 }

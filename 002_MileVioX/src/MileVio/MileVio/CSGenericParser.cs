@@ -812,7 +812,7 @@ namespace MileVio
                                                 ;
                     string sProcDt = DateTime.ParseExact(sProcessingDate, "yyMMdd", CultureInfo.InvariantCulture).ToString(sDtFmt);
 
-                    string Fn = InputFileName.ToUpper().Replace(FileNameDtFmt, sProcDt);
+                    string Fn = this.strFileNamesPattern.ToUpper().Replace(FileNameDtFmt, sProcDt);
                     string[] strFiles = System.IO.Directory.GetFiles(InputFileLocation, Fn);
                     if (strFiles.Count() > 0)
                     {
@@ -1102,7 +1102,7 @@ namespace MileVio
                         if (strCurrentCharktoBeSearched.Contains(strEnAt))
                             strCurrentCharktoBeSearched = strCurrentCharktoBeSearched.Substring(0, strCurrentCharktoBeSearched.IndexOf(strEnAt));
                         else
-                            strCurrentCharktoBeSearched = "";
+                            break;
 
                         strRemainingTextToBeSearched = strRemainingTextToBeSearched.Remove(strRemainingTextToBeSearched.IndexOf(strStAt), strCurrentCharktoBeSearched.Length);
 
@@ -1325,11 +1325,11 @@ namespace MileVio
                                         intCurChar++;
 
                                     }
+                                    else
+                                        strTmpInsStm += "'";
                                 }
                                 else if (!lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ValueRecusive)
                                     strTmpInsStm += "'" + EscapeSqlText(readRegExValue(lstTrnRcs[iRcdTypes].lstColumnDetails[iCols]));
-                                else
-                                    strTmpInsStm += "'";
                             }
 
                             if (!blnQueryStmt)
@@ -1363,10 +1363,9 @@ namespace MileVio
 
                             }
                             int size = strInsStms.Length;
-                            if (intNoOfRecVal > 1)
-                                Array.Resize(ref strInsStms, size + intNoOfRecVal);
+                            Array.Resize(ref strInsStms, size + intNoOfRecVal);
 
-                            strTempInsStmts.CopyTo(strInsStms, size - 1);
+                            strTempInsStmts.CopyTo(strInsStms, size);
                         }
                         else
                             strInsStms[iRcdTypes] = strTmpInsStm;
@@ -1428,11 +1427,11 @@ namespace MileVio
                             {
 
                                 blnInQuote = false;
-                                strTmpInsStm += "'";
+                                if (!lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ValueType.Equals("Fixed")) strTmpInsStm += "'";
                                 if (lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ValueType.Equals("Fixed"))
                                 {
                                     if (lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName.ToUpper().Equals("FILE_NUMBER") && AddFileNumber)
-                                        strTmpInsStm += iFileNumber;
+                                        strTmpInsStm += "'" + iFileNumber;
                                     else if (lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName.ToUpper().Equals("RECORD_DATE"))
                                     {
                                         strTmpInsStm += lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].Value;
@@ -1449,6 +1448,8 @@ namespace MileVio
                                         else
                                             strTmpInsStm += "'";
                                     }
+                                    else
+                                        strTmpInsStm += "'" + lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].Value;
                                 }
                                 else if (lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ValueType.Equals("File"))
                                 {
@@ -1461,7 +1462,7 @@ namespace MileVio
                                             if (TrimResults)
                                                 subNode.Attributes[lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName].Value = subNode.Attributes[lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName].Value.Trim();
                                             if (HtmlDecode)
-                                                strTmpInsStm += System.Web.HttpUtility.HtmlDecode(subNode.Attributes[lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName].Value.Replace("'", "''"));
+                                                strTmpInsStm += EscapeSqlText(System.Web.HttpUtility.HtmlDecode(subNode.Attributes[lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName].Value));
                                             else
                                                 strTmpInsStm += EscapeSqlText(subNode.Attributes[lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName].Value);
                                         }
@@ -1473,7 +1474,7 @@ namespace MileVio
                                             if (TrimResults)
                                                 subNode[lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName].InnerText = subNode[lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName].InnerText.Trim();
                                             if (HtmlDecode)
-                                                strTmpInsStm += System.Web.HttpUtility.HtmlDecode(subNode[lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName].InnerText.Replace("'", "''"));
+                                                strTmpInsStm += EscapeSqlText(System.Web.HttpUtility.HtmlDecode(subNode[lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName].InnerText));
                                             else
                                                 strTmpInsStm += EscapeSqlText(subNode[lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName].InnerText);
                                         }
@@ -1563,6 +1564,8 @@ namespace MileVio
                                     else
                                         strTmpInsStm += "'";
                                 }
+                                else
+                                    strTmpInsStm += "'" + lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].Value;
                             }
                             else if (lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ValueType.Equals("File"))
                             {

@@ -391,7 +391,6 @@ namespace BelvoNia
                                 objCS.objLogger.LogMsg("Failed to Insert Record [" + idx + "]  of [" + strQueries.Count() + "]");
                             }
                         }
-                        idx++;
                     }
                     objCS.objLogger.LogMsg("Before Executing Populating To Transaction Table ");
                     if ((!(objCS.TempTableName.ToUpper().Equals("IGNORE"))) && (!(objCS.MainTableName.ToUpper().Equals("IGNORE"))))
