@@ -97,6 +97,7 @@ namespace CytaFen.Tests
 
         [Theory]
         [InlineData("230115", true, "Settled 230115\nsecond\n")]
+        [InlineData("", true, "Settled TODAY\nsecond\n")]
         [InlineData("BAD", false, "No data for the day")]
         public void ProcedureWithResCodeWritesOrFails(string strDay, bool blnDone, string strExpected)
         {
@@ -107,7 +108,7 @@ namespace CytaFen.Tests
 
             Assert.Equal(blnDone, new ProcedureProcessCall().startProcess(strVariable, "TESTDB", "PROC", "settl", new List<string> { strDay }, ref strError, ref strPath));
             if (blnDone)
-                Assert.Equal(strExpected, File.ReadAllText(strPath));
+                Assert.Equal(strExpected.Replace("TODAY", DateTime.Now.ToString("yyMMdd")), File.ReadAllText(strPath));
             else
                 Assert.Contains(strExpected, strError);
         }

@@ -357,7 +357,7 @@ namespace ProcedureProcess
             else
             {
                 Console.WriteLine(appendDate() + "Def value has been choosen " + listInputDefValue[i]);
-                return listInputDefValue[i].Equals("sysdate") ? "yyMMdd" : listInputDefValue[i];
+                return listInputDefValue[i].Equals("sysdate") ? DateTime.Now.ToString("yyMMdd") : listInputDefValue[i];
             }   
         }
         #endregion
