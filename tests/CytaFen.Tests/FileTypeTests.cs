@@ -17,14 +17,6 @@ namespace CytaFen.Tests
             return Col(strName, strMapping, "File", "", strMappingType) with { iOffset = iOffset, iLength = iLength };
         }
 
-        /// <summary>Loads the statements as one batch through localDB, as Load_CS does, then reads the table back.</summary>
-        private static DataTable LoadAndQuery(CSGenericParser objCS, string[] arrQueries, string strSelect)
-        {
-            CSFileJobProcessor objCFJP = new CSFileJobProcessor(objCS.objLogger.strLogLocation, ConnectionString, "TEST");
-            Assert.True(objCFJP.localDB.ExecuteNonQuery(Batch(arrQueries), null, null, out int iRet));
-            return Query(strSelect);
-        }
-
         private static CSGenericParser.ListTrnRcs[] OffsetLayout()
         {
             return new[]
@@ -78,7 +70,7 @@ namespace CytaFen.Tests
             CSGenericParser objCS = ParserOn("TEST_230115.TXT", "H001\nD4111111111111111000012345O'Neil  \nD5500000000000004         SYSDATE \n",
                 new[] { "FileType", "OffSetLengthFile", "TempTableName", strTemp }, arrLayout[1]);
 
-            DataTable dt = LoadAndQuery(objCS, objCS.prepareInsertStatements(), "select card, amount, name, file_number, recap, fee, record_date is not null from " + strTemp + " order by card");
+            DataTable dt = LoadAndQuery(objCS.InputFileLocation, objCS.prepareInsertStatements(), "select card, amount, name, file_number, recap, fee, record_date is not null from " + strTemp + " order by card");
             Assert.Equal(new object[] { "4111111111111111", 12345m, "O'Neil", 7m, DBNull.Value, 1000m, true }, dt.Rows[0].ItemArray);
             Assert.Equal(new object[] { "5500000000000004", DBNull.Value, "SYSDATE" }, dt.Rows[1].ItemArray.Take(3));
         }
@@ -127,7 +119,7 @@ namespace CytaFen.Tests
                 "Insert into " + strTemp + " ( TXN_ID, CARD, MERCHANT, FILE_NUMBER, RECORD_DATE, FEE, SRC  ) values ( '102', '5500', '', '7', sysdate, 2.5, 'XMLFEED' )"
             }, arrStatements);
             Assert.Equal(new object[] { "Fish & O'Brien's", 2.5m, "XMLFEED", true },
-                LoadAndQuery(objCS, arrStatements, "select merchant, fee, src, record_date is not null from " + strTemp + " order by txn_id").Rows[0].ItemArray);
+                LoadAndQuery(objCS.InputFileLocation, arrStatements, "select merchant, fee, src, record_date is not null from " + strTemp + " order by txn_id").Rows[0].ItemArray);
             Assert.Equal("Insert into T_TEMP ( TXN_ID, CARD, MERCHANT, FILE_NUMBER, RECORD_DATE, FEE, SRC  ) values ( ' 101 ', ' 4111 ', 'Fish &amp; O&#39;Brien''s', '7', sysdate, 2.5, 'XMLFEED' )",
                 ParserOn("TEST_230115.XML", strXml, new[] { "FileType", "XML", "TrimResults", "false" }, objRcd).prepareInsertStatements()[0]);
             Assert.Null(ParserOn("TEST_230115.XML", "<Settlement>", new[] { "FileType", "XML" }, objRcd).prepareInsertStatements());
@@ -151,7 +143,7 @@ namespace CytaFen.Tests
                 "Insert into " + strTemp + " ( CARD, AMOUNT, SRC, SETTL_DATE, FILE_NUMBER, RECORD_DATE  ) values ( 'O''Hara', '', 'XMLFEED', '230115', '7', sysdate )"
             }, arrStatements);
             Assert.Equal(new object[] { "O'Hara", DBNull.Value, "XMLFEED" },
-                LoadAndQuery(objCS, arrStatements, "select card, amount, src from " + strTemp + " order by card").Rows[1].ItemArray);
+                LoadAndQuery(objCS.InputFileLocation, arrStatements, "select card, amount, src from " + strTemp + " order by card").Rows[1].ItemArray);
         }
     }
 }

@@ -88,10 +88,8 @@ namespace CytaFen.Tests
             }, arrStatements.Skip(1).Take(3));
             Assert.Equal(5, arrStatements.Length);
 
-            CSFileJobProcessor objCFJP = new CSFileJobProcessor(objCS.InputFileLocation, ConnectionString, "TEST");
             Execute("delete from channels_tran_mds_temp where file_number = " + iFileNumber);
-            Assert.True(objCFJP.localDB.ExecuteNonQuery(Batch(arrStatements), null, null, out int iRet));
-            DataTable dt = Query("select msg_type, tran_amount, rrn, financial_flag, log_date is not null from channels_tran_mds_temp where file_number = " + iFileNumber + " order by rrn");
+            DataTable dt = LoadAndQuery(objCS.InputFileLocation, arrStatements, "select msg_type, tran_amount, rrn, financial_flag, log_date is not null from channels_tran_mds_temp where file_number = " + iFileNumber + " order by rrn");
             Assert.Equal(new object[] { "1240", 123.45m, "12345678", "1", true }, dt.Rows[0].ItemArray);
             Assert.Equal(5, dt.Rows.Count);
             Assert.Equal(new object[] { "1644", DBNull.Value, DBNull.Value, "2", true }, dt.Rows[4].ItemArray);

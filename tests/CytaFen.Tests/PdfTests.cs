@@ -121,8 +121,7 @@ namespace CytaFen.Tests
 
             string[] arrStatements = objCS.prepareInsertStatements();
             Assert.Equal("Insert into " + strMain + " (FEE, VAT, File_number, Record_date  ) Values (12.50, 1.88, 7, " + DateTime.Now.ToString("yyMMdd") + " )", Assert.Single(arrStatements));
-            Assert.True(new CSFileJobProcessor(strDir, ConnectionString, "TEST").localDB.ExecuteNonQuery(Batch(arrStatements), null, null, out int iRet));
-            Assert.Equal(new object[] { 12.50m, 1.88m, 7m }, Query("select fee, vat, file_number from " + strMain).Rows[0].ItemArray);
+            Assert.Equal(new object[] { 12.50m, 1.88m, 7m }, LoadAndQuery(strDir, arrStatements, "select fee, vat, file_number from " + strMain).Rows[0].ItemArray);
         }
 
         [Fact]

@@ -98,6 +98,14 @@ namespace CytaFen.Tests
             return "begin " + string.Concat(arrQueries.Select((q, i) => q + ";\n" + (i == 0 ? "commit;\n" : ""))) + " end;";
         }
 
+        /// <summary>Loads the statements as one batch through localDB, as Load_CS does, then reads the table back.</summary>
+        public static DataTable LoadAndQuery(string strDir, string[] arrQueries, string strSelect)
+        {
+            CSFileJobProcessor objCFJP = new CSFileJobProcessor(strDir, ConnectionString, "TEST");
+            Assert.True(objCFJP.localDB.ExecuteNonQuery(Batch(arrQueries), null, null, out int iRet));
+            return Query(strSelect);
+        }
+
         public static string CytaFenDir
         {
             get
