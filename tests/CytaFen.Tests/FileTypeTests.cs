@@ -31,13 +31,14 @@ namespace CytaFen.Tests
         [Fact]
         public void OffsetLengthFileGivesOneInsertPerRecord()
         {
-            CSGenericParser objCS = ParserOn("TEST_230115.TXT", "H001\nD4111111111111111000012345O'Neil  \n\nD5500000000000004         Smith   \nTRAILER\n", arrOffset, OffsetLayout());
+            CSGenericParser objCS = ParserOn("TEST_230115.TXT", "HA'1\nD4111111111111111000012345O'Neil  \n\nD5500000000000004         Smith   \nD6011000000000004      N/AJones   \nTRAILER\n", arrOffset, OffsetLayout());
 
             Assert.Equal(new[]
             {
-                "Insert into T_HDR ( RECAP_NO  ) values ( '001' )",
-                "Insert into T_TEMP ( CARD, AMOUNT, NAME, FILE_NUMBER, RECORD_DATE, RECAP, SRC, FEE  ) values ( '4111111111111111', 000012345, 'O''Neil', '7', sysdate, '001', 'AMEX', 1000 )",
-                "Insert into T_TEMP ( CARD, AMOUNT, NAME, FILE_NUMBER, RECORD_DATE, RECAP, SRC, FEE  ) values ( '5500000000000004', '', 'Smith', '7', sysdate, '001', 'AMEX', 1000 )"
+                "Insert into T_HDR ( RECAP_NO  ) values ( 'A''1' )",
+                "Insert into T_TEMP ( CARD, AMOUNT, NAME, FILE_NUMBER, RECORD_DATE, RECAP, SRC, FEE  ) values ( '4111111111111111', 000012345, 'O''Neil', '7', sysdate, 'A''1', 'AMEX', 1000 )",
+                "Insert into T_TEMP ( CARD, AMOUNT, NAME, FILE_NUMBER, RECORD_DATE, RECAP, SRC, FEE  ) values ( '5500000000000004', '', 'Smith', '7', sysdate, 'A''1', 'AMEX', 1000 )",
+                "Insert into T_TEMP ( CARD, AMOUNT, NAME, FILE_NUMBER, RECORD_DATE, RECAP, SRC, FEE  ) values ( '6011000000000004', 'N/A', 'Jones', '7', sysdate, 'A''1', 'AMEX', 1000 )"
             }, objCS.prepareInsertStatements());
         }
 
@@ -78,7 +79,7 @@ namespace CytaFen.Tests
         [Fact]
         public void DelimitedKeepsQuotedDelimitersTogether()
         {
-            CSGenericParser objCS = ParserOn("TEST_230115.TXT", "HDR,1\nD,\"Smith, J\",\"1,250.50\",O'Hara\nX,1,2,3\nD,Lee,,Kim\n",
+            CSGenericParser objCS = ParserOn("TEST_230115.TXT", "HDR,1\nD,\"Smith, J\",\"1,250.50\",O'Hara\nX,1,2,3\nD,Lee,,Kim\nD,Ng,n/a,Ho\n",
                 new[] { "FileType", "Delimited", "Delimiter", ",", "NoOfLinesToSkip", "1" },
                 Rcd("D", Col("NAME", "NAME", "File", "1"), Col("AMOUNT", "AMOUNT", "File", "2", "NUMBER"), Col("OTHER", "OTHER", "File", "3"),
                     Col("FILE_NUMBER", "FILE_NUMBER", "Fixed"), Col("RECORD_DATE", "RECORD_DATE", "Fixed", "sysdate"), Col("FEE", "FEE", "Fixed", "2,5", "NUMBER")));
@@ -86,7 +87,8 @@ namespace CytaFen.Tests
             Assert.Equal(new[]
             {
                 "Insert into T_TEMP ( NAME, AMOUNT, OTHER, FILE_NUMBER, RECORD_DATE, FEE  ) values ( '\"Smith, J\"', 1250.50, 'O''Hara', '7', sysdate, 25 )",
-                "Insert into T_TEMP ( NAME, AMOUNT, OTHER, FILE_NUMBER, RECORD_DATE, FEE  ) values ( 'Lee', '', 'Kim', '7', sysdate, 25 )"
+                "Insert into T_TEMP ( NAME, AMOUNT, OTHER, FILE_NUMBER, RECORD_DATE, FEE  ) values ( 'Lee', '', 'Kim', '7', sysdate, 25 )",
+                "Insert into T_TEMP ( NAME, AMOUNT, OTHER, FILE_NUMBER, RECORD_DATE, FEE  ) values ( 'Ng', 'n/a', 'Ho', '7', sysdate, 25 )"
             }, objCS.prepareInsertStatements());
         }
 
@@ -144,6 +146,8 @@ namespace CytaFen.Tests
             }, arrStatements);
             Assert.Equal(new object[] { "O'Hara", DBNull.Value, "XMLFEED" },
                 LoadAndQuery(objCS.InputFileLocation, arrStatements, "select card, amount, src from " + strTemp + " order by card").Rows[1].ItemArray);
+            string strPrefixed = strXml.Replace("<", "<s:").Replace("<s:/", "</s:").Replace("xmlns=", "xmlns:s=");
+            Assert.Equal(arrStatements, ParserOn("TEST_230115.XML", strPrefixed, new[] { "FileType", "LeveledXML", "TempTableName", strTemp }, objRcd).prepareInsertStatements());
         }
     }
 }

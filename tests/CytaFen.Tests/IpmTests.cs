@@ -107,12 +107,12 @@ namespace CytaFen.Tests
         }
 
         [Fact]
-        public void TruncatedLastMessageLeavesTheOthers()
+        public void MalformedAndTruncatedMessagesLeaveTheOthers()
         {
-            byte[] arrTwo = Financial("1240", "000000000001", "0023003POI").Concat(Financial("1240", "000000000002", "0023003POI")).ToArray();
-            byte[] arrFile = arrTwo.Take(arrTwo.Length - 30).ToArray();
+            byte[] arrFour = new[] { "0023003POI", "0023X03POI", "0023003POI", "0023003POI" }.SelectMany((d, i) => Financial("1240", (i + 1).ToString("D12"), d)).ToArray();
+            byte[] arrFile = arrFour.Take(arrFour.Length - 30).ToArray();
 
-            Assert.Equal(new[] { Expected("1240", "1", "1", "7", "4", "200", "1") }, Parse(arrFile));
+            Assert.Equal(new[] { Expected("1240", "1", "1", "7", "4", "200", "1"), Expected("1240", "3", "3", "7", "4", "200", "1") }, Parse(arrFile));
         }
 
         [Fact]

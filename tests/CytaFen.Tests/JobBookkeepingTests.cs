@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using MileVio;
 using Xunit;
 
@@ -116,8 +117,12 @@ namespace CytaFen.Tests
             Assert.False(objCFJP.TruncateAnyTable("NO_SUCH_TABLE_X"));
             Assert.False(objCFJP.localDB.ExecuteNonQuery("begin insert into NO_SUCH_TABLE_X values (1); end;", null, null, out int iRet));
             Assert.Null(objCFJP.localDB.GetDataTableAgainstQuery("select * from NO_SUCH_TABLE_X"));
-            Assert.False(new CSFileJobProcessor(TestSupport.NewFolder(), "Data Source =cytafen; User Id = cytafen ; Password =wrong;", "TEST")
+            string strDir = TestSupport.NewFolder();
+            Assert.False(new CSFileJobProcessor(strDir, "Data Source =cytafen; User Id = cytafen ; Password =wrong;", "TEST")
                 .StartApplicationJob("230115", "X", "LOAD_X_WIN"));
+            string strLog = File.ReadAllText(Path.Combine(strDir, "Logs", "LANVEVIA_LOADER_TEST_" + TestSupport.Today + ".log"));
+            Assert.Contains("Error Code DB01", strLog);
+            Assert.DoesNotContain("wrong", strLog);
         }
     }
 }

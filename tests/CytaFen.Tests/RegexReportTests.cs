@@ -23,6 +23,7 @@ namespace CytaFen.Tests
                 Rx("SETTL_DATE", @"(?<=DATE: )\d{2}/\d{2}/\d{4}") with { ColumnFormat = "DD/MM/YYYY", MappingColumnFormat = "YYYYMMDD", AddDays = 1 },
                 Rx("MERCHANT", "(?<=MERCHANT: ).*", "MERCHANT:", "BEGIN"),
                 Rx("TOTAL", @"(?<=TOTAL: )\d+") with { AmountDividedBy = 100 },
+                Rx("CR_AMOUNT", @"[\d,.]+(?=CR)", "BEGIN TXNS", "END TXNS") with { ValueRecusive = true },
                 Rx("CARD", @"(?<=TXN )\d{4}", "BEGIN TXNS", "END TXNS") with { ValueRecusive = true },
                 Rx("AMOUNT", @"(?<=AMT )[\d,.]+(CR|DR)", "BEGIN TXNS", "END TXNS") with { ValueRecusive = true, AmountContainsComma = true, AmountSignPosition = "R" },
                 Col("FILE_NUMBER", "FILE_NUMBER", "Fixed")),
@@ -31,8 +32,8 @@ namespace CytaFen.Tests
             Assert.Equal(new[]
             {
                 "Insert into T_SUM ( TOTAL, FILE_NUMBER  ) values ( '000125450', '7'  ) ",
-                "Insert into T_TEMP ( SETTL_DATE, MERCHANT, TOTAL, CARD, AMOUNT, FILE_NUMBER  ) values ( '20230116', 'O''Brien Stores', '1254.5', '4111', '1234.50', '7'  ) ",
-                "Insert into T_TEMP ( SETTL_DATE, MERCHANT, TOTAL, CARD, AMOUNT, FILE_NUMBER  ) values ( '20230116', 'O''Brien Stores', '1254.5', '5500', '20.00', '7'  ) "
+                "Insert into T_TEMP ( SETTL_DATE, MERCHANT, TOTAL, CR_AMOUNT, CARD, AMOUNT, FILE_NUMBER  ) values ( '20230116', 'O''Brien Stores', '1254.5', '1,234.50', '4111', '1234.50', '7'  ) ",
+                "Insert into T_TEMP ( SETTL_DATE, MERCHANT, TOTAL, CR_AMOUNT, CARD, AMOUNT, FILE_NUMBER  ) values ( '20230116', 'O''Brien Stores', '1254.5', '', '5500', '20.00', '7'  ) "
             }, objCS.prepareInsertStatements());
         }
 
@@ -40,13 +41,13 @@ namespace CytaFen.Tests
         public void QueryAndChildRegexAndFileSelection()
         {
             CSGenericParser objCS = ParserOn("TEST_230115.TXT", strReport, new string[0],
-                Rcd(null, Rx("TOTAL", @"(?<=TOTAL: )\d+") with { ValueType = "Query", QueryStatement = "Update T_MAIN set STATUS = 'LOADED' where TOTAL = 'PARENTREGEX'" }),
+                Rcd(null, Rx("MERCHANT", "(?<=MERCHANT: ).*") with { ValueType = "Query", QueryStatement = "Update T_MAIN set STATUS = 'LOADED' where MERCHANT = 'PARENTREGEX'" }),
                 Rcd(null, Rx("FIRST_CARD", "MERCHANT: .*") with { ChildRegExValue = "(?<=PARENTREGEX\nBEGIN TXNS\nTXN )\\d+" }, Col("FILE_NAME", "FILE_NAME", "Fixed")),
                 Rcd(null, Rx("NEVER", "X")) with { strFileID = "OTHERFILE" });
 
             Assert.Equal(new[]
             {
-                "Update T_MAIN set STATUS = 'LOADED' where TOTAL = '000125450'",
+                "Update T_MAIN set STATUS = 'LOADED' where MERCHANT = 'O''Brien Stores'",
                 "Insert into T_TEMP ( FIRST_CARD, FILE_NAME  ) values ( '4111', 'TEST_230115.TXT'  ) "
             }, objCS.prepareInsertStatements());
         }

@@ -339,7 +339,7 @@ namespace MileVio
                         iChopedHeaderCount++;
                     }
                 }
-                Array.Resize(ref bytes_withoutBlockHeader, iChopedHeaderCount + 1);
+                Array.Resize(ref bytes_withoutBlockHeader, iChopedHeaderCount);
 
                 binReader.Close();
                 fileStream.Close();
@@ -395,7 +395,7 @@ namespace MileVio
             bytes = ReadBlockedFile(strFileName);
 
             List<string> lstRCRecords = new List<string>();
-            int iRecordSize;
+            int iRecordSize = 0;
             int i = 0;
             int j = 0;
             int iHeaderType;
@@ -413,9 +413,9 @@ namespace MileVio
             int iRejected = 0;
             int iTotal = 0;
 
-            try
+            while (i < bytes.Length)
             {
-                while (i < bytes.Length)
+                try
                 {
                     iTotal++;
                     j = 0;
@@ -583,11 +583,12 @@ namespace MileVio
                         i = i + iRecordSize + 4 + iAddOffsetTotal;
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                loggerObj.LogMsg("The record was rejected due to Exception : " + ex.Message);
-                iRejected++;
+                catch (Exception ex)
+                {
+                    loggerObj.LogMsg("The record was rejected due to Exception : " + ex.Message);
+                    iRejected++;
+                    i = i + iRecordSize + 4;
+                }
             }
             return lstRCRecords.ToArray();
         }
@@ -1167,7 +1168,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         int iLengthLength = 2;
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
-                        offset2 = offset2 + iLengthLength;
+                        offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
                     }
                 }
@@ -1291,7 +1292,7 @@ namespace MileVio
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = "";
                         for (int j = 0; j < length; j++)
-                            sOut[i] = sOut[i] + ConvertEBCDICtoASCIIByte(ISOmsg[offset2 + j]);
+                            sOut[i] = sOut[i] + ISOmsg[offset2 + j].ToString("X2");
                     }
                 }
 

@@ -178,9 +178,7 @@ namespace MileVio
         {
             #region		Insert into Channels_Process_Log
             channels_Process_Log.RECORD_DATE = DateTime.Now.ToString("yyMMdd");
-            channels_Process_Log.PROC_START_TIME = DateTime.Now.Hour.ToString("D2") +
-                                                    DateTime.Now.Minute.ToString("D2") +
-                                                    DateTime.Now.Second.ToString("D2");
+            channels_Process_Log.PROC_START_TIME = DateTime.Now.ToString("HHmmss");
 
             string sqlStatement = "";
 
@@ -214,9 +212,7 @@ namespace MileVio
         public bool Upate_Channels_Process_Log(Channels_Process_log channels_Process_Log)
         {
             #region		UPDATE Channels_Process_Log
-            string strTime = DateTime.Now.Hour.ToString("D2") +
-                             DateTime.Now.Minute.ToString("D2") +
-                             DateTime.Now.Second.ToString("D2");
+            string strTime = DateTime.Now.ToString("HHmmss");
 
             string sqlStatement = "";
 

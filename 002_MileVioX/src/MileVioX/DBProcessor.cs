@@ -3,6 +3,7 @@
 using System;
 using System.Data;
 using System.Data.OracleClient;
+using System.Text.RegularExpressions;
 
 #endregion
 
@@ -38,7 +39,7 @@ namespace MileVio
             }
             catch (Exception ex)
             {
-                objLogger.LogMsg("Error Code DB01: Funciton OpenConnection: , ex Source: " + ex.Source + ", Message: " + ex.Message + " " + oraCon.ConnectionString);
+                objLogger.LogMsg("Error Code DB01: Funciton OpenConnection: , ex Source: " + ex.Source + ", Message: " + ex.Message + " " + Regex.Replace(oraCon.ConnectionString, @"Password\s*=[^;]*", "Password=*****", RegexOptions.IgnoreCase));
                 return false;
 
             }
@@ -174,7 +175,7 @@ namespace MileVio
                 objLogger.LogMsg("Error Code DB03: Function:  ExecuteNonQueryProcedure Code 015, Source:  " + ex.Source + " , Message:" + ex.Message + ", SQL: " + oraCom.CommandText);
                 oraCon.Close();
                 outParameterValue = 0;
-                return 0;
+                return -1;
             }
         }
 

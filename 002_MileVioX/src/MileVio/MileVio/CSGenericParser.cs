@@ -101,6 +101,13 @@ namespace MileVio
             return strValue == null ? null : strValue.Replace("'", "''");
         }
 
+        // A NUMBER value read from a file goes as it is when it is a number, else as quoted text
+        private static string SqlNumber(string strValue)
+        {
+            decimal decValue;
+            return decimal.TryParse(strValue, NumberStyles.Float, CultureInfo.InvariantCulture, out decValue) ? strValue : "'" + EscapeSqlText(strValue) + "'";
+        }
+
         //***************************************
         // Public Properties
         //***************************************
@@ -575,7 +582,7 @@ namespace MileVio
                     objEl = xmlConfig.DocumentElement["InputFileName"];
                     if (objEl != null && objEl.InnerText != null)
                         InputFileName = objEl.InnerText;
-                    this.strFileNamesPattern = objEl.InnerText; 
+                    this.strFileNamesPattern = InputFileName; 
 
                     objEl = xmlConfig.DocumentElement["FileNameDtFmt"];
                     if (objEl != null && objEl.InnerText != null)
@@ -697,9 +704,9 @@ namespace MileVio
                     throw new ArgumentOutOfRangeException("value", "ColumnNames cannot be an empty array.");
                 for (int i = 0; i < lstColumnDetails.Length; i++)
                 {
-                    if (lstColumnDetails[i].ColumnName.Length < 0)
+                    if (String.IsNullOrEmpty(lstColumnDetails[i].ColumnName))
                         throw new ArgumentOutOfRangeException("ColumnName Value", "ColumnDetails->ColumnName cannot be empty.");
-                    if (lstColumnDetails[i].ColumnType == null || lstColumnDetails[i].ColumnType.Length < 0)
+                    if (String.IsNullOrEmpty(lstColumnDetails[i].ColumnType))
                         throw new ArgumentOutOfRangeException("ColumnType Value", "ColumnDetails->ColumnType cannot be empty.");
                 }
             }
@@ -904,6 +911,7 @@ namespace MileVio
                                     }
                                     break;
                                 default:
+                                    strErrorMessage = "Health Check Failed: Unknown Health Check <" + strHealthFunction + ">";
                                     return false;
                             }
 
@@ -999,7 +1007,7 @@ namespace MileVio
                     if (strTextToBeSearched.Length > 0 && strValue.Length > 0)
                         strParentTransaction = Regex.Match(strTextToBeSearched, strValue).Value;
 
-                    string str = columnDetailsElement.ChildRegExValue.Replace("PARENTREGEX", strParentTransaction);
+                    string str = columnDetailsElement.ChildRegExValue.Replace("PARENTREGEX", Regex.Escape(strParentTransaction));
 
                     strValueByRegEx = Regex.Match(strTextToBeSearched, str).Value;
 
@@ -1099,7 +1107,7 @@ namespace MileVio
                     while (strRemainingTextToBeSearched.Contains(strStAt) && strRemainingTextToBeSearched.Contains(strEnAt))
                     {
                         strCurrentCharktoBeSearched = strRemainingTextToBeSearched.Substring(strRemainingTextToBeSearched.IndexOf(strStAt));
-                        if (strCurrentCharktoBeSearched.Contains(strEnAt))
+                        if (strCurrentCharktoBeSearched.IndexOf(strEnAt) > 0)
                             strCurrentCharktoBeSearched = strCurrentCharktoBeSearched.Substring(0, strCurrentCharktoBeSearched.IndexOf(strEnAt));
                         else
                             break;
@@ -1273,7 +1281,7 @@ namespace MileVio
 
                             if (lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ValueType.Equals("Query"))
                             {
-                                strTmpInsStm = lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].QueryStatement.Replace("PARENTREGEX", readRegExValue(lstTrnRcs[iRcdTypes].lstColumnDetails[iCols]));
+                                strTmpInsStm = lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].QueryStatement.Replace("PARENTREGEX", EscapeSqlText(readRegExValue(lstTrnRcs[iRcdTypes].lstColumnDetails[iCols])));
                                 blnQueryStmt = true;
                             }
                             else if (lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ValueType.Equals("Fixed"))
@@ -1310,9 +1318,14 @@ namespace MileVio
                                     strRecValue = readRegExValues(lstTrnRcs[iRcdTypes].lstColumnDetails[iCols]);
                                     if (strRecValue != null)
                                     {
-                                        if (strRecValues == null)
-                                            // Create a (n x m) Multidimensional array
+                                        if (strRecValues == null || strRecValues.GetLength(0) < strRecValue.Count())
+                                        {
+                                            // Create a (n x m) Multidimensional array, keeping the values of the earlier columns
+                                            string[,] strPrevValues = strRecValues;
                                             strRecValues = new string[strRecValue.Count(), intMaxNumOfRegExValues];
+                                            if (strPrevValues != null)
+                                                Array.Copy(strPrevValues, strRecValues, strPrevValues.Length);
+                                        }
                                         // Loop through the merged Parent-child expressions
                                         for (int temp = 0; temp < strRecValue.Count(); temp++)
                                             // Fill in the values of the multidimensional array
@@ -1576,7 +1589,7 @@ namespace MileVio
                                         if (TrimResults)
                                             RowNodes.SelectSingleNode(lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName).InnerText = RowNodes.SelectSingleNode(lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName).InnerText.Trim();
                                         if (HtmlDecode)
-                                            strTmpInsStm += "'" + RowNodes.SelectSingleNode(lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName).InnerText.Replace("'", "''");
+                                            strTmpInsStm += "'" + EscapeSqlText(System.Web.HttpUtility.HtmlDecode(RowNodes.SelectSingleNode(lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName).InnerText));
                                         else
                                             strTmpInsStm += "'" + EscapeSqlText(RowNodes.SelectSingleNode(lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName).InnerText);
                                     }
@@ -1664,9 +1677,9 @@ namespace MileVio
                                 if (lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName.ToUpper().Equals("FILE_NUMBER") && AddFileNumber)
                                     strTmpInsStm += "'" + iFileNumber;
                                 else if (lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName.ToUpper().Equals("RECAP_NUMBER"))
-                                    strTmpInsStm += "'" + sCurrRecapNumber;
+                                    strTmpInsStm += "'" + EscapeSqlText(sCurrRecapNumber);
                                 else if (lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName.ToUpper().Equals("BATCH_NUMBER"))
-                                    strTmpInsStm += "'" + sBatchNumber;
+                                    strTmpInsStm += "'" + EscapeSqlText(sBatchNumber);
                                 else if (lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ColumnName.ToUpper().Equals("RECORD_DATE"))
                                 {
                                     strTmpInsStm += lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].Value;
@@ -1695,7 +1708,7 @@ namespace MileVio
                                     {
                                         if (TrimResults)
                                             sTemp = sTemp.Trim();
-                                        strTmpInsStm += sTemp;
+                                        strTmpInsStm += SqlNumber(sTemp);
                                         blnIgnoreSQuote = true;
                                     }
                                     else
@@ -1704,7 +1717,7 @@ namespace MileVio
                                 else
                                 {
                                     if (HtmlDecode)
-                                        strTmpInsStm += "'" + strLines[iOfLines].Substring(lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].iOffset, lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].iLength).Replace("'", "''");
+                                        strTmpInsStm += "'" + EscapeSqlText(System.Web.HttpUtility.HtmlDecode(strLines[iOfLines].Substring(lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].iOffset, lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].iLength)));
                                     else if (TrimResults)
                                         strTmpInsStm += "'" + EscapeSqlText(strLines[iOfLines].Substring(lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].iOffset, lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].iLength).Trim());
                                     else
@@ -1744,7 +1757,7 @@ namespace MileVio
 
         public XmlDocument RemoveAllNamespaces(XmlDocument documentElement)
         {
-            string strXmlRegex = @"\s+xmlns\s*(:\w)?\s*=\s*\""(?<url>[^\""]*)\""";
+            string strXmlRegex = @"\s+xmlns\s*=\s*\""(?<url>[^\""]*)\""";
 
             string strXmlText = documentElement.OuterXml;
 
@@ -1754,6 +1767,8 @@ namespace MileVio
             {
                 strXmlText = strXmlText.Replace(match.ToString(), "");
             }
+            // The elements' prefixes go too; prefixed declarations stay for the attributes that use them
+            strXmlText = Regex.Replace(strXmlText, @"(</?)[\w.-]+:", "$1");
 
             XmlDocument resulteDocumentElement = new XmlDocument();
             resulteDocumentElement.LoadXml(strXmlText);
@@ -1848,7 +1863,7 @@ namespace MileVio
                                     string sTemp = sLnSplits[iColPosition].Replace(",", "").Replace("\"", "");
                                     if (sTemp.Trim().Length > 0)
                                     {
-                                        strTmpInsStm += sTemp;
+                                        strTmpInsStm += SqlNumber(sTemp);
                                         blnIgnoreSQuote = true;
                                     }
                                     else
@@ -1857,7 +1872,7 @@ namespace MileVio
                                 else
                                 {
                                     if (HtmlDecode)
-                                        strTmpInsStm += "'" + sLnSplits[iColPosition].Replace("'", "''");
+                                        strTmpInsStm += "'" + EscapeSqlText(System.Web.HttpUtility.HtmlDecode(sLnSplits[iColPosition]));
                                     else
                                         strTmpInsStm += "'" + EscapeSqlText(sLnSplits[iColPosition]);
                                 }
