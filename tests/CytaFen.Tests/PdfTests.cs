@@ -92,8 +92,12 @@ namespace CytaFen.Tests
         public void InsertStatementHoldsEveryObject()
         {
             string strDir = SettlementFolder();
-            Assert.Equal("Insert into T_FEES (FEE, VAT, File_number, Record_date  ) Values (12.50, 1.88, 7, " + DateTime.Now.ToString("yyMMdd") + " )",
+            Assert.Equal("Insert into T_FEES (FEE, VAT, File_number, Record_date  ) Values ('12.50', '1.88', 7, " + DateTime.Now.ToString("yyMMdd") + " )",
                 new TelreNo.TelreNo(strDir).PrepareInsertStatement(Path.Combine(strDir, "SETTL_230115.PDF"), "SETTL", "T_FEES", "7"));
+            WritePdf(Path.Combine(strDir, "MERCHANT.PDF"), 1, (1, 10, 40, "O'Neil Stores"));
+            File.WriteAllText(Path.Combine(strDir, "PDF_MERCHANT_Config.xml"), "<EvlevexPDFCfg>" + Object("NAME", 1, 0, 36, 120, 14) + "</EvlevexPDFCfg>");
+            Assert.Equal("Insert into T_MERCHANTS (NAME, File_number, Record_date  ) Values ('O''Neil Stores', 7, " + DateTime.Now.ToString("yyMMdd") + " )",
+                new TelreNo.TelreNo(strDir).PrepareInsertStatement(Path.Combine(strDir, "MERCHANT.PDF"), "MERCHANT", "T_MERCHANTS", "7"));
         }
 
         [Fact]
@@ -120,7 +124,7 @@ namespace CytaFen.Tests
             objCS.InputFileName = strFileType + "_230115.PDF";
 
             string[] arrStatements = objCS.prepareInsertStatements();
-            Assert.Equal("Insert into " + strMain + " (FEE, VAT, File_number, Record_date  ) Values (12.50, 1.88, 7, " + DateTime.Now.ToString("yyMMdd") + " )", Assert.Single(arrStatements));
+            Assert.Equal("Insert into " + strMain + " (FEE, VAT, File_number, Record_date  ) Values ('12.50', '1.88', 7, " + DateTime.Now.ToString("yyMMdd") + " )", Assert.Single(arrStatements));
             Assert.Equal(new object[] { 12.50m, 1.88m, 7m }, LoadAndQuery(strDir, arrStatements, "select fee, vat, file_number from " + strMain).Rows[0].ItemArray);
         }
 

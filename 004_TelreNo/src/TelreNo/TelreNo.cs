@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.util;
 using iTextSharp.text.pdf.parser;
 
@@ -81,10 +82,10 @@ namespace TelreNo
 				objLogger.LogMsg("Unable to read the configurations from file <" + strPDFPath + "> for object<" + strObjectName + ">");
 				return "";
 			}
-			float.TryParse(strXPos, out fXPos);
-			float.TryParse(strYPos, out fYPos);
-			float.TryParse(strWidth, out fWidth);
-			float.TryParse(strHeight, out fHeight);
+			float.TryParse(strXPos, NumberStyles.Float, CultureInfo.InvariantCulture, out fXPos);
+			float.TryParse(strYPos, NumberStyles.Float, CultureInfo.InvariantCulture, out fYPos);
+			float.TryParse(strWidth, NumberStyles.Float, CultureInfo.InvariantCulture, out fWidth);
+			float.TryParse(strHeight, NumberStyles.Float, CultureInfo.InvariantCulture, out fHeight);
 			int.TryParse(strPageNo, out iPageNo);
 
 			using (iTextSharp.text.pdf.PdfReader PDFreader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
@@ -153,6 +154,11 @@ namespace TelreNo
 			PDFConfigReader objPDFCfgReader = new PDFConfigReader();
 
 			string[] strObjectNames = objPDFCfgReader.GetObjectNames(strCfgLocation, strConfigName);
+			if (strObjectNames.Length == 0)
+			{
+				objLogger.LogMsg("Unable to read the object names from the configuration <" + strConfigName + "> for file <" + strPDFPath + ">");
+				return "";
+			}
 
 			foreach (string strObject_ in strObjectNames)
             {
@@ -161,10 +167,10 @@ namespace TelreNo
                     objLogger.LogMsg("Unable to read the configurations from file <" + strPDFPath + "> for object<" + strObject_ + ">");
                     return "";
                 }
-                float.TryParse(strXPos, out fXPos);
-                float.TryParse(strYPos, out fYPos);
-                float.TryParse(strWidth, out fWidth);
-                float.TryParse(strHeight, out fHeight);
+                float.TryParse(strXPos, NumberStyles.Float, CultureInfo.InvariantCulture, out fXPos);
+                float.TryParse(strYPos, NumberStyles.Float, CultureInfo.InvariantCulture, out fYPos);
+                float.TryParse(strWidth, NumberStyles.Float, CultureInfo.InvariantCulture, out fWidth);
+                float.TryParse(strHeight, NumberStyles.Float, CultureInfo.InvariantCulture, out fHeight);
                 int.TryParse(strPageNo, out iPageNo);
                 using (iTextSharp.text.pdf.PdfReader PDFreader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
                 {
@@ -175,7 +181,7 @@ namespace TelreNo
                         ITextExtractionStrategy strategyText = new FilteredTextRenderListener(new LocationTextExtractionStrategy(), thefilter);
                         strObjectValue = PdfTextExtractor.GetTextFromPage(PDFreader, iPageNo, strategyText);
 						strQueryHeader = strQueryHeader + strObject_ + ", ";
-						strQueryData = strQueryData + strObjectValue + ", ";
+						strQueryData = strQueryData + "'" + strObjectValue.Replace("'", "''") + "', ";
                     }
                     catch (Exception E)
                     {
