@@ -769,7 +769,7 @@ namespace MileVio
                                                 ;
                     string sProcDt = DateTime.ParseExact(sProcessingDate, "yyMMdd", CultureInfo.InvariantCulture).ToString(sDtFmt);
 
-                    string Fn = InputFileName.ToUpper().Replace(FileNameDtFmt, sProcDt);
+                    string Fn = InputFileName.ToUpper().Replace(FileNameDtFmt.ToUpper(), sProcDt);
                     string[] strFiles = System.IO.Directory.GetFiles(InputFileLocation, Fn);
                     strInputFileNames = strFiles;
                     iFileCount = strFiles.Count();
@@ -819,7 +819,7 @@ namespace MileVio
                                                 ;
                     string sProcDt = DateTime.ParseExact(sProcessingDate, "yyMMdd", CultureInfo.InvariantCulture).ToString(sDtFmt);
 
-                    string Fn = this.strFileNamesPattern.ToUpper().Replace(FileNameDtFmt, sProcDt);
+                    string Fn = this.strFileNamesPattern.ToUpper().Replace(FileNameDtFmt.ToUpper(), sProcDt);
                     string[] strFiles = System.IO.Directory.GetFiles(InputFileLocation, Fn);
                     if (strFiles.Count() > 0)
                     {
@@ -1917,7 +1917,7 @@ namespace MileVio
                                                 ;
                     string sProcDt = DateTime.ParseExact(sProcessingDate, "yyMMdd", CultureInfo.InvariantCulture).ToString(sDtFmt);
 
-                    string Fn = this.strFileNamesPattern.ToUpper().Replace(FileNameDtFmt, sProcDt);
+                    string Fn = this.strFileNamesPattern.ToUpper().Replace(FileNameDtFmt.ToUpper(), sProcDt);
                     string[] strFiles = System.IO.Directory.GetFiles(InputFileLocation, Fn);
                     int iFileCount = strFiles.Count();
                     objLogger.LogMsg(iFileCount + " - Input file(s) found...");

@@ -39,7 +39,7 @@ namespace BelvoNia
         {
             String DecryptedFinalOutput = DecryptLibrary.DecryptLibrary.DecryptData(strEncryptedString);
 
-            StringBuilder DecryptedOutput = new StringBuilder();
+            StringBuilder DecryptedOutput = new StringBuilder(DecryptedFinalOutput.Length + 1);
             rijndael_decrypt(DecryptedFinalOutput, DecryptedOutput);
 
             DecryptedFinalOutput = DecryptedOutput.ToString();
@@ -87,6 +87,8 @@ namespace BelvoNia
                 }
                 if (inParamNames == null && outParamNames == null && !string.IsNullOrWhiteSpace(strProcName))
                     return true;
+                if (inParamNames == null && inParamTypes == null && inParamValues == null && inParamDefValues == null)
+                    inParamNames = inParamTypes = inParamValues = inParamDefValues = new string[0];
 
                 tObjLogger.LogMsg("Procedure Name Read as:" + strProcName);
                 tObjLogger.LogMsg(" Parameters Length Read as : inParamNames.Length" + inParamNames.Length + " inParamTypes.Length-" + inParamTypes.Length + " inParamDefValues.Length-" + inParamDefValues.Length + " outParamNames.Length-" + outParamNames.Length + " outParamTypes.Length-" + outParamTypes.Length);
@@ -159,7 +161,7 @@ namespace BelvoNia
             }
             string strInFormat = objCS.FileNameDtFmt.Replace("Y", "y").Replace("D", "d").Replace("m", "M");
             string strActFileDtFmt = DateTime.ParseExact(objCS.sProcessingDate, "yyMMdd", CultureInfo.InvariantCulture).ToString(strInFormat);
-            string strMainFile = objCS.InputFileName.ToUpper().Replace(objCS.FileNameDtFmt, strActFileDtFmt);
+            string strMainFile = objCS.InputFileName.ToUpper().Replace(objCS.FileNameDtFmt.ToUpper(), strActFileDtFmt);
             if (!objCFJP.StartApplicationJob(strProcDate, strMainFile, objCFJP.GetJobName(objCS.CardScheme)))
             {
                 strResMsg = "Unable to Start Application Job!";
@@ -332,6 +334,7 @@ namespace BelvoNia
                     if (iBulkInserts > strQueries.Count() || iBulkInserts < 0) iBulkInserts = strQueries.Count();
                     objProcessData.TOTAL_RECORDS = strQueries.Count();
                     objProcessData.RECORDS_LOADED = 0;
+                    objProcessData.RECORDS_REJECTED = 0;
 
 				objCS.objLogger.LogMsg("Start Preparing Batch Statements ");
                     int counter = iBulkInserts + 1;
@@ -356,6 +359,8 @@ namespace BelvoNia
                             {
                                 objProcessData.TOTAL_RECORDS--;
                                 idx = idx + 1;
+                                if (idx >= strQueries.Count())
+                                    break;
                                 continue;
                             }
 
@@ -439,7 +444,7 @@ namespace BelvoNia
                             }
                             catch (Exception e)
                             {
-                                strResMsg = "Exception:Store Procedure Configuration Invalid, Check Logs";
+                                strRetMsg = "Exception:Store Procedure Configuration Invalid, Check Logs";
                                 objProcessData.PROCESSING_STATUS = "003";
                                 objCS.objLogger.LogMsg("Error in Store Procedure Configuration Processing with DB Exception< " + objCS.FetchSPName + ">  exeption is " + e.Message);
                             }
