@@ -31,6 +31,7 @@ namespace ProcedureProcess
                                 while (reader.MoveToNextAttribute()) // Read the attributes.
                                 {
                                 }
+                                reader.MoveToElement();
                                 if (tagertTags(reader.Name)) target = reader.Name;
                                 break;
                             case XmlNodeType.Text:

@@ -90,7 +90,7 @@ namespace ProcedureProcess
             if (File.Exists(varPath + Path.DirectorySeparatorChar + fileName + FILE_END))
             {
                 Console.WriteLine(" ============ Assign values to lists starting   ============ ");
-                XmlTextReader reader = new XmlTextReader(varPath + Path.DirectorySeparatorChar + fileName + FILE_END);
+                using XmlTextReader reader = new XmlTextReader(varPath + Path.DirectorySeparatorChar + fileName + FILE_END);
                 reader.XmlResolver = null;
                 while (reader.Read())
                 {
@@ -100,6 +100,7 @@ namespace ProcedureProcess
                             while (reader.MoveToNextAttribute()) // Read the attributes.
                             {
                             }
+                            reader.MoveToElement();
 
 
                             if (tagertTags(reader.Name)) target = reader.Name;
