@@ -127,6 +127,11 @@ namespace CytaFen.Tests
             Assert.Equal(new[] { "1442", "4000000000002", "123456", "999", "", "840", "12345", "ABC" },
                 new[] { arrFields[129], arrFields[2], arrFields[32], arrFields[33], arrFields[48], arrFields[49], arrFields[93], arrFields[94] });
             Assert.Null(arrFields[4]);
+
+            byte[] arrPadded = Message("1442", (2, "134000000000002"), (32, "06123\0456"), (33, "03999"), (48, "000"), (49, "84\0" + "0"), (93, "0512345"), (94, "03A\0BC"));
+            arrFields = objIPM.ParseMsgBytes("1442", arrPadded.Skip(24).ToArray(), strPrimary, strSecondary, 0, out iAddOffset);
+            Assert.Equal(new[] { "123456", "999", "840", "12345", "ABC" }, new[] { arrFields[32], arrFields[33], arrFields[49], arrFields[93], arrFields[94] });
+            Assert.Equal(3, iAddOffset);
         }
     }
 }

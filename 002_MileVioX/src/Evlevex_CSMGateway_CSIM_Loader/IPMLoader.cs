@@ -665,6 +665,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 3;
@@ -677,6 +678,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 4;
@@ -689,6 +691,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 5;
@@ -701,6 +704,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 6;
@@ -713,6 +717,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 7;
@@ -725,6 +730,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 8;
@@ -737,6 +743,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 9;
@@ -749,6 +756,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 10;
@@ -761,6 +769,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 11;
@@ -773,6 +782,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 12;
@@ -785,6 +795,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 13;
@@ -797,6 +808,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 14;
@@ -809,6 +821,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 15;
@@ -821,6 +834,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 16;
@@ -833,6 +847,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 17;
@@ -845,6 +860,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 18;
@@ -857,6 +873,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 19;
@@ -869,6 +886,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 20;
@@ -881,6 +899,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 21;
@@ -893,6 +912,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 22;
@@ -905,6 +925,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 23;
@@ -917,6 +938,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 24;
@@ -929,6 +951,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 25;
@@ -941,6 +964,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 26;
@@ -953,6 +977,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 27;
@@ -965,6 +990,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 28;
@@ -977,6 +1003,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 29;
@@ -989,6 +1016,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 30;
@@ -1001,6 +1029,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 31;
@@ -1014,6 +1043,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 32;
@@ -1027,6 +1057,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 33;
@@ -1040,6 +1071,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 34;
@@ -1053,6 +1085,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 35;
@@ -1067,6 +1100,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 36;
@@ -1081,6 +1115,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 37;
@@ -1093,6 +1128,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 38;
@@ -1105,6 +1141,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 39;
@@ -1117,6 +1154,7 @@ namespace MileVio
                     }
                 }
                 iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
+                offset2 = offset2 + iAddOffset;
                 iAddOffset = 0;
 
                 i = 40;
@@ -1126,6 +1164,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 3;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1136,6 +1175,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 8;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1146,6 +1186,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 15;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1158,6 +1199,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1170,6 +1212,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1182,6 +1225,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1193,6 +1237,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, 3, out iAddOffset));
                         offset2 = offset2 + 3 + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1205,6 +1250,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1217,6 +1263,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1227,6 +1274,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 3;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1237,6 +1285,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 3;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1247,6 +1296,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 3;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1257,6 +1307,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 16;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1267,6 +1318,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 18;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1279,6 +1331,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1293,6 +1346,7 @@ namespace MileVio
                         sOut[i] = "";
                         for (int j = 0; j < length; j++)
                             sOut[i] = sOut[i] + ISOmsg[offset2 + j].ToString("X2");
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1305,6 +1359,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1317,6 +1372,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1329,6 +1385,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1341,6 +1398,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1353,6 +1411,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1365,6 +1424,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1377,6 +1437,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1389,6 +1450,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1399,6 +1461,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 4;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1414,6 +1477,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 16;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1424,6 +1488,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 1;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1434,6 +1499,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 2;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1444,6 +1510,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 3;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1454,6 +1521,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 3;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1464,6 +1532,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 3;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1476,6 +1545,7 @@ namespace MileVio
                             offset2++;
                         length = 8;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1488,6 +1558,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1498,6 +1569,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 6;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1508,6 +1580,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 10;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1518,6 +1591,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 10;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1528,6 +1602,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 10;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1538,6 +1613,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 10;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1548,6 +1624,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 10;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1558,6 +1635,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 10;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1568,6 +1646,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 10;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1578,6 +1657,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 10;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1588,6 +1668,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 12;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1598,6 +1679,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 12;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1608,6 +1690,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 12;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1618,6 +1701,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 12;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1628,6 +1712,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 15;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1638,6 +1723,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 15;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1648,6 +1734,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 15;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1658,6 +1745,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 15;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1668,6 +1756,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 42;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1678,6 +1767,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 1;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1688,6 +1778,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 2;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1700,6 +1791,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1712,6 +1804,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1722,6 +1815,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 42;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1732,6 +1826,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 8;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1742,6 +1837,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 16;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1752,6 +1848,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 25;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1764,6 +1861,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1776,6 +1874,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1786,6 +1885,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 17;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1798,6 +1898,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1810,6 +1911,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1822,6 +1924,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1834,6 +1937,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1846,6 +1950,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1858,6 +1963,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1870,6 +1976,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1882,6 +1989,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1894,6 +2002,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1906,6 +2015,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1918,6 +2028,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1930,6 +2041,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1942,6 +2054,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1954,6 +2067,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1966,6 +2080,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1978,6 +2093,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -1990,6 +2106,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -2002,6 +2119,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -2014,6 +2132,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -2026,6 +2145,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -2038,6 +2158,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -2050,6 +2171,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -2062,6 +2184,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -2074,6 +2197,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -2086,6 +2210,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -2098,6 +2223,7 @@ namespace MileVio
                         length = Convert.ToInt16(ConvertBytesToString(ISOmsg, offset2, iLengthLength, out iAddOffset));
                         offset2 = offset2 + iLengthLength + iAddOffset;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
@@ -2108,6 +2234,7 @@ namespace MileVio
                         offset2 = offset2 + length + iAddOffset;
                         length = 4;
                         sOut[i] = ConvertBytesToString(ISOmsg, offset2, length, out iAddOffset);
+                        iAddOffsetTotal = iAddOffsetTotal + iAddOffset;
                     }
                 }
 
