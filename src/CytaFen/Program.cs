@@ -8,7 +8,7 @@ namespace TestCytaFen
     {
         private static void Main(string[] args)
         {
-            EJCSLoader lc = new EJCSLoader();
+            EJCSLoader objLoader = new EJCSLoader();
             String respMsg = "";
             Int32 respCode = 0;
 
@@ -20,7 +20,7 @@ namespace TestCytaFen
             if (args.Length == 2)
             {
                 File.AppendAllText("LANVEVIA_LOADER_CONSOLE_" + strDate + ".log", DateTime.Now.Date.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() + " :::: Processing For " + args[0] + "-" + args[1] + Environment.NewLine);
-                respCode = lc.Load_CS(strPathToXML, args[1], args[0], out respMsg);
+                respCode = objLoader.Load_CS(strPathToXML, args[1], args[0], out respMsg);
             }
             else
                 {
