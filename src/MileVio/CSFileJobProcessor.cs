@@ -101,11 +101,11 @@ namespace MileVio
         /// <summary>
         /// Check if this file was loaded before - check file name and status 002 (passed)
         /// </summary>
-        public bool CheckFileProcessed(string fileName, string strCannel)
+        public bool CheckFileProcessed(string fileName, string strChannel)
         {
             string strSQL = "";
 
-            if (strCannel.Trim().Equals("3"))
+            if (strChannel.Trim().Equals("3"))
                 strSQL = "Select FILE_ID from MASTER_PROCESS_LOG Where FILE_ID = :p_file_id  and PROCESSING_STATUS ='002'";
             else
                 strSQL = "Select FILE_ID from CHANNELS_PROCESS_LOG Where FILE_ID = :p_file_id  and PROCESSING_STATUS ='002'";
@@ -124,11 +124,11 @@ namespace MileVio
         /// <summary>
         /// Check if this file is being loaded - check file name and status 001 (in process)
         /// </summary>
-        public bool CheckFileInProcess(string fileName, string strCannel)
+        public bool CheckFileInProcess(string fileName, string strChannel)
         {
             string strSQL = "";
 
-            if (strCannel.Trim().Equals("3"))
+            if (strChannel.Trim().Equals("3"))
                 strSQL = "Select FILE_ID from MASTER_PROCESS_LOG Where FILE_ID = :p_file_id  and PROCESSING_STATUS ='001'";
             else
                 strSQL = "Select FILE_ID from CHANNELS_PROCESS_LOG Where FILE_ID = :p_file_id  and PROCESSING_STATUS ='001'";
@@ -147,7 +147,7 @@ namespace MileVio
         /// <summary>
         /// Check if prev day file was loaded before with status 002 (passed)
         /// </summary>
-        public bool CheckPreviousDayFileProcessed(string fileDate, string strCannel)
+        public bool CheckPreviousDayFileProcessed(string fileDate, string strChannel)
         {
             DateTime fd = DateTime.ParseExact(fileDate.Substring(4, 2) + "/" + fileDate.Substring(2, 2) + "/20" + fileDate.Substring(0, 2), "dd/MM/yyyy", CultureInfo.InvariantCulture);
             fd = fd.AddDays(-1);
@@ -156,12 +156,12 @@ namespace MileVio
             string strSQL = "";
             string[][] Parameters = null;
 
-            if (strCannel.Trim().Equals("3"))
+            if (strChannel.Trim().Equals("3"))
                 strSQL = "Select FILE_ID from MASTER_PROCESS_LOG Where FILE_DATE = '" + prevFileDate + "'  and PROCESSING_STATUS ='002'";
             else
             {
                 strSQL = "Select FILE_ID from CHANNELS_PROCESS_LOG Where FILE_DATE = '" + prevFileDate + "'  and PROCESSING_STATUS ='002' and channel= :p_channel";
-                Parameters = new string[][] { new string[] { "p_channel", strCannel.Trim() } };
+                Parameters = new string[][] { new string[] { "p_channel", strChannel.Trim() } };
             }
 
             DataTable dt = localDB.GetDataTableAgainstQuery(strSQL, Parameters);

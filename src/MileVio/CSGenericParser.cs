@@ -50,7 +50,7 @@ namespace MileVio
         public string sProcessingDate = "";
         string sDBName, sFileNumberSeqName, sDBUser, sDBPass, sTableName, sCardScheme, sInputFileLocation, sInputFileName, sFileNameDtFmt, sProcessedFileLocation = "";
         int iChannelNo, iMinNoOfFilesToProcess, iNoOfLinesToSkip, iNoOfBulkInserts, iMaxNoOfFilesToProcess;
-        bool blnCheckProcessLog, blnCheckDuplicateLoading, blnOffSetLengthFile, blnDelimtedFile, blnMCIPMFile, blnMadaDailySettlFeeFile, 
+        bool blnCheckProcessLog, blnCheckDuplicateLoading, blnOffSetLengthFile, blnDelimitedFile, blnMCIPMFile, blnMadaDailySettlFeeFile, 
             blnMadaDailySettlVATFile, blnXMLFile, blnLeveledXMLFile, blnAddFileNumber, blnValueRecursive, blnHtmlDecode;
         string strFileNamesPattern, strDelimiter, sVerifyHealth = "";
         bool blnReplaceNULLS, blnConvertPdfToText, blnDebug, blnTruncateTempTable;
@@ -215,10 +215,10 @@ namespace MileVio
             set { blnOffSetLengthFile = value; }
         }
 
-        public bool delimtedFile
+        public bool DelimitedFile
         {
-            get { return blnDelimtedFile; }
-            set { blnDelimtedFile = value; }
+            get { return blnDelimitedFile; }
+            set { blnDelimitedFile = value; }
         }
 
         public bool MCIPMFile
@@ -478,7 +478,7 @@ namespace MileVio
                                         }
                                         else if (ColNodeRecd.Name == XML_VALUE_RECURSIVE) //14
                                         {
-                                            columnDetails.ValueRecusive = Convert.ToBoolean(ColNodeRecd.InnerText);
+                                            columnDetails.ValueRecursive = Convert.ToBoolean(ColNodeRecd.InnerText);
                                         }
                                         else if (ColNodeRecd.Name == XML_AMOUNT_DIVIDED_BY) //15
                                         {
@@ -603,10 +603,10 @@ namespace MileVio
                     objEl = xmlConfig.DocumentElement["FileType"];
                     if (objEl != null && objEl.InnerText != null)
                     {
-                        OffSetLengthFile = delimtedFile = false;
+                        OffSetLengthFile = DelimitedFile = false;
                         XMLFile = false;
                         LeveledXMLFile = false;
-                        delimtedFile = false;
+                        DelimitedFile = false;
                         MCIPMFile = false;
                         MadaDailySettlFeeFile = false;
                         MadaDailySettlVATFile = false;
@@ -617,7 +617,7 @@ namespace MileVio
                         else if (objEl.InnerText.Equals("LeveledXML"))
                             LeveledXMLFile = true;
                         else if (objEl.InnerText.Equals("Delimited"))
-                            delimtedFile = true;
+                            DelimitedFile = true;
                         else if (objEl.InnerText.Equals("MCIPM"))
                             MCIPMFile = true;
                         else if (objEl.InnerText.Equals("SPSETTLF"))
@@ -675,7 +675,7 @@ namespace MileVio
                         VerifyHealth = objEl.InnerText;
 
 
-                    if (delimtedFile && string.IsNullOrWhiteSpace(Delimiter))
+                    if (DelimitedFile && string.IsNullOrWhiteSpace(Delimiter))
                     {
                         objLogger.LogMsg("Error in Load(XmlDocument xmlConfig) : ");
                         objLogger.LogMsg("Configuration not correct as there is no delimiter defined for the file type delimited !! ");
@@ -720,7 +720,7 @@ namespace MileVio
                 StartSentinel, EndSentinel;
             public int iOffset, iLength;
             public string AmountSignPosition;
-            public bool AmountContainsComma, ValueRecusive;
+            public bool AmountContainsComma, ValueRecursive;
             public int AmountDividedBy;
             public int AddDays;
             public string ColumnFormat;
@@ -729,7 +729,7 @@ namespace MileVio
 
             public ListColumnDetailsElement(bool bolFalse)
             {
-                AmountContainsComma = ValueRecusive = ReplaceAmountSign = ReverseAmountSign = bolFalse;
+                AmountContainsComma = ValueRecursive = ReplaceAmountSign = ReverseAmountSign = bolFalse;
                 ColumnName = ColumnType = ValueType = Value = MappingColumn = MappingColumnType = MappingColumnFormat = StartSentinel = EndSentinel = AmountSignPosition = ColumnFormat = ChildRegExValue = QueryStatement = "";
                 iOffset = iLength = 0;
                 AmountDividedBy = 1;
@@ -946,8 +946,8 @@ namespace MileVio
             try
             {
                 objLogger.LogMsg("Reading Regex ");
-                string strStAt = columnDetailsElement.StartSentinel.Replace("\\r", "\r").Replace("\\n", "\n");
-                string strEnAt = columnDetailsElement.EndSentinel.Replace("\\r", "\r").Replace("\\n", "\n");
+                string strStartSentinel = columnDetailsElement.StartSentinel.Replace("\\r", "\r").Replace("\\n", "\n");
+                string strEndSentinel = columnDetailsElement.EndSentinel.Replace("\\r", "\r").Replace("\\n", "\n");
                 string strValue = columnDetailsElement.Value;
                 string strAmountSign = columnDetailsElement.AmountSignPosition;
                 bool blnHasCommaSeparator = columnDetailsElement.AmountContainsComma;
@@ -979,13 +979,13 @@ namespace MileVio
 
                 string strTextToBeSearched = "", strValueByRegEx = "";
 
-                if (strStAt.Equals("SOF") && strEnAt.Equals("EOF"))
+                if (strStartSentinel.Equals("SOF") && strEndSentinel.Equals("EOF"))
                     strTextToBeSearched = strFileText;
-                else if (strFileText.Contains(strStAt) && strFileText.Contains(strEnAt))
+                else if (strFileText.Contains(strStartSentinel) && strFileText.Contains(strEndSentinel))
                 {
-                    strTextToBeSearched = strFileText.Substring(strFileText.IndexOf(strStAt));
-                    if (strTextToBeSearched.Contains(strEnAt))
-                        strTextToBeSearched = strTextToBeSearched.Substring(0, strTextToBeSearched.IndexOf(strEnAt) + strEnAt.Length);
+                    strTextToBeSearched = strFileText.Substring(strFileText.IndexOf(strStartSentinel));
+                    if (strTextToBeSearched.Contains(strEndSentinel))
+                        strTextToBeSearched = strTextToBeSearched.Substring(0, strTextToBeSearched.IndexOf(strEndSentinel) + strEndSentinel.Length);
                     else
                         strTextToBeSearched = "";
                 }
@@ -994,7 +994,7 @@ namespace MileVio
                 
                 if (Debug)
                 {
-                    if (strStAt.Equals("SOF") && strEnAt.Equals("EOF"))
+                    if (strStartSentinel.Equals("SOF") && strEndSentinel.Equals("EOF"))
                         objLogger.LogMsg("String before RegEx is found as : Complete file, as StartSentinel = SOF and End Sentinel is = EOF");
                     else
                         objLogger.LogMsg("String before RegEx is found as : " + strTextToBeSearched);
@@ -1074,8 +1074,8 @@ namespace MileVio
             try
             {
                 objLogger.LogMsg("Reading Regex ");
-                string strStAt = columnDetailsElement.StartSentinel;
-                string strEnAt = columnDetailsElement.EndSentinel;
+                string strStartSentinel = columnDetailsElement.StartSentinel;
+                string strEndSentinel = columnDetailsElement.EndSentinel;
                 string strValue = columnDetailsElement.Value;
                 string strAmountSign = columnDetailsElement.AmountSignPosition;
                 bool blnReplaceAmtSign = columnDetailsElement.ReplaceAmountSign;
@@ -1098,28 +1098,28 @@ namespace MileVio
                     strFileText = File.ReadAllText(InputFileLocation + Path.DirectorySeparatorChar + InputFileName);
 
                 string strRemainingTextToBeSearched = strFileText;
-                string strTextToBeSearched = "", strCurrentCharktoBeSearched = "", strValueByRegEx = "";
+                string strTextToBeSearched = "", strCurrentChunkToBeSearched = "", strValueByRegEx = "";
                 string[] strValueByRegExColl = null;
 
-                if (strStAt.Equals("SOF") && strEnAt.Equals("EOF"))
+                if (strStartSentinel.Equals("SOF") && strEndSentinel.Equals("EOF"))
                     strTextToBeSearched = strFileText;
                 else
-                    while (strRemainingTextToBeSearched.Contains(strStAt) && strRemainingTextToBeSearched.Contains(strEnAt))
+                    while (strRemainingTextToBeSearched.Contains(strStartSentinel) && strRemainingTextToBeSearched.Contains(strEndSentinel))
                     {
-                        strCurrentCharktoBeSearched = strRemainingTextToBeSearched.Substring(strRemainingTextToBeSearched.IndexOf(strStAt));
-                        if (strCurrentCharktoBeSearched.IndexOf(strEnAt) > 0)
-                            strCurrentCharktoBeSearched = strCurrentCharktoBeSearched.Substring(0, strCurrentCharktoBeSearched.IndexOf(strEnAt));
+                        strCurrentChunkToBeSearched = strRemainingTextToBeSearched.Substring(strRemainingTextToBeSearched.IndexOf(strStartSentinel));
+                        if (strCurrentChunkToBeSearched.IndexOf(strEndSentinel) > 0)
+                            strCurrentChunkToBeSearched = strCurrentChunkToBeSearched.Substring(0, strCurrentChunkToBeSearched.IndexOf(strEndSentinel));
                         else
                             break;
 
-                        strRemainingTextToBeSearched = strRemainingTextToBeSearched.Remove(strRemainingTextToBeSearched.IndexOf(strStAt), strCurrentCharktoBeSearched.Length);
+                        strRemainingTextToBeSearched = strRemainingTextToBeSearched.Remove(strRemainingTextToBeSearched.IndexOf(strStartSentinel), strCurrentChunkToBeSearched.Length);
 
-                        strTextToBeSearched += strCurrentCharktoBeSearched;
+                        strTextToBeSearched += strCurrentChunkToBeSearched;
                     }
 
                 if (Debug)
                 {
-                    if (strStAt.Equals("SOF") && strEnAt.Equals("EOF"))
+                    if (strStartSentinel.Equals("SOF") && strEndSentinel.Equals("EOF"))
                         objLogger.LogMsg("String before RegEx is found as : Complete file, as StartSentinel = SOF and End Sentinel is = EOF");
                     else
                         objLogger.LogMsg("String before RegEx is found as : " + strTextToBeSearched);
@@ -1204,12 +1204,12 @@ namespace MileVio
                     return parseXML();
                 else if (LeveledXMLFile)
                     return parseXMLLeveled();
-                else if (delimtedFile)
+                else if (DelimitedFile)
                     return parseLineByLineDelimitedFields(Delimiter);
                 else if (MCIPMFile)
                 {
-                    IPMLoader iPMLoader = new IPMLoader(this.objLogger.strLogLocation);
-                    return iPMLoader.ParseFileEbcdic(InputFileLocation + Path.DirectorySeparatorChar + InputFileName, iFileNumber.ToString(), 0, ChannelNo.ToString(), "9");
+                    IPMLoader objIPMLoader = new IPMLoader(this.objLogger.strLogLocation);
+                    return objIPMLoader.ParseFileEbcdic(InputFileLocation + Path.DirectorySeparatorChar + InputFileName, iFileNumber.ToString(), 0, ChannelNo.ToString(), "9");
                 }
                 else if (MadaDailySettlFeeFile)
                 {
@@ -1242,7 +1242,7 @@ namespace MileVio
 
                         //See the number of regexs in all tran records
                         for (int indCols = 0; indCols < lstTrnRcs[iRcdTypes].lstColumnDetails.Count(); indCols++)
-                            if (lstTrnRcs[iRcdTypes].lstColumnDetails[indCols].ValueRecusive)
+                            if (lstTrnRcs[iRcdTypes].lstColumnDetails[indCols].ValueRecursive)
                             {
                                 intCurChar++;
                             }
@@ -1312,7 +1312,7 @@ namespace MileVio
                             else if (lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ValueType.Equals("File"))
                             {
 
-                                if (lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ValueRecusive)
+                                if (lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ValueRecursive)
                                 {
                                     strRecValue = null;
                                     strRecValue = readRegExValues(lstTrnRcs[iRcdTypes].lstColumnDetails[iCols]);
@@ -1341,7 +1341,7 @@ namespace MileVio
                                     else
                                         strTmpInsStm += "'";
                                 }
-                                else if (!lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ValueRecusive)
+                                else if (!lstTrnRcs[iRcdTypes].lstColumnDetails[iCols].ValueRecursive)
                                     strTmpInsStm += "'" + EscapeSqlText(readRegExValue(lstTrnRcs[iRcdTypes].lstColumnDetails[iCols]));
                             }
 
@@ -1770,15 +1770,15 @@ namespace MileVio
             // The elements' prefixes go too; prefixed declarations stay for the attributes that use them
             strXmlText = Regex.Replace(strXmlText, @"(</?)[\w.-]+:", "$1");
 
-            XmlDocument resulteDocumentElement = new XmlDocument();
-            resulteDocumentElement.LoadXml(strXmlText);
+            XmlDocument resultDocumentElement = new XmlDocument();
+            resultDocumentElement.LoadXml(strXmlText);
 
-            return resulteDocumentElement;
+            return resultDocumentElement;
         }
 
-        public string[] parseLineByLineDelimitedFields(string strDelimter)
+        public string[] parseLineByLineDelimitedFields(string strDelimiterIN)
         {
-            string[] strDemlimiterColl = { strDelimter };
+            string[] strDelimiterColl = { strDelimiterIN };
 
             try
             {
@@ -1805,10 +1805,10 @@ namespace MileVio
                             continue;
 
                         if (strDelimiter.Trim().Length > 1)
-                            sLnSplits = strLines[iOfLines].Split(strDemlimiterColl, StringSplitOptions.None);
+                            sLnSplits = strLines[iOfLines].Split(strDelimiterColl, StringSplitOptions.None);
                         else
                         {
-                            Regex r = new Regex(Regex.Escape(strDelimter) + "(?=(?:[^\"]*\"[^\"]*\")*(?![^\"]*\"))");
+                            Regex r = new Regex(Regex.Escape(strDelimiterIN) + "(?=(?:[^\"]*\"[^\"]*\")*(?![^\"]*\"))");
                             sLnSplits = r.Split(strLines[iOfLines]);
                         }
                         if (lstTrnRcs[iRcdTypes].iRcdIDPos >= sLnSplits.Count() || 

@@ -13,7 +13,6 @@ namespace MileVio
     {
         OracleConnection oraCon = new OracleConnection();
         OracleCommand oraCom = new OracleCommand();
-        OracleDataAdapter oraDa = new OracleDataAdapter();
         public string strConnectionString;
         Logger objLogger;
 
@@ -77,9 +76,9 @@ namespace MileVio
                 oraCom.Connection = oraCon;
                 if (Parameters != null)
                 {
-                    foreach (string[] angArray in Parameters)
+                    foreach (string[] strParameter in Parameters)
                     {
-                        oraCom.Parameters.Add(new OracleParameter(angArray[0], angArray[1]));
+                        oraCom.Parameters.Add(new OracleParameter(strParameter[0], strParameter[1]));
                     }
                 }
 
@@ -109,9 +108,9 @@ namespace MileVio
                 oraCom.CommandText = sqlStatement;
                 if (Parameters != null)
                 {
-                    foreach (string[] angArray in Parameters)
+                    foreach (string[] strParameter in Parameters)
                     {
-                        oraCom.Parameters.Add(new OracleParameter(angArray[0], angArray[1]));
+                        oraCom.Parameters.Add(new OracleParameter(strParameter[0], strParameter[1]));
                     }
                 }
 
@@ -151,9 +150,9 @@ namespace MileVio
                 oraCom.CommandText = sqlStatement;
                 if (Parameters != null)
                 {
-                    foreach (string[] angArray in Parameters)
+                    foreach (string[] strParameter in Parameters)
                     {
-                        oraCom.Parameters.Add(new OracleParameter(angArray[0], angArray[1]));
+                        oraCom.Parameters.Add(new OracleParameter(strParameter[0], strParameter[1]));
                     }
                 }
 
@@ -189,9 +188,9 @@ namespace MileVio
                 oraCom.CommandText = procName;
                 if (Parameters != null)
                 {
-                    foreach (string[] angArray in Parameters)
+                    foreach (string[] strParameter in Parameters)
                     {
-                        oraCom.Parameters.Add(new OracleParameter(angArray[0], angArray[1]));
+                        oraCom.Parameters.Add(new OracleParameter(strParameter[0], strParameter[1]));
                     }
                 }
 

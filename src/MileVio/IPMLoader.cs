@@ -9,19 +9,19 @@ namespace MileVio
 {
     class IPMLoader
     {
-        private Logger loggerObj = null;
+        private Logger objLogger = null;
         public static string strLogLocation;
         private char Ebcdic_Field;
 
         public IPMLoader(string strLogLocationIN)
         {
             strLogLocation = strLogLocationIN;
-            loggerObj = new Logger(strLogLocation, "IPM");
+            objLogger = new Logger(strLogLocation, "IPM");
             Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
         }
 
-        #region public char EBCDIC_ASCCII(byte msgtxt)
-        public char EBCDIC_ASCCII(byte msgtxt)
+        #region public char EBCDIC_ASCII(byte msgtxt)
+        public char EBCDIC_ASCII(byte msgtxt)
         {
             string[] dataarray = new string[256];
             dataarray[1] = "01 01 01 01 ";
@@ -307,7 +307,7 @@ namespace MileVio
             }
             catch (Exception ex)
             {
-                loggerObj.LogMsg("Error : Function ReadFile Excecption is :" + ex.Message);
+                objLogger.LogMsg("Error : Function ReadFile Excecption is :" + ex.Message);
                 return null;
             }
         }
@@ -348,7 +348,7 @@ namespace MileVio
             }
             catch (Exception ex)
             {
-                loggerObj.LogMsg("Error : Function ReadFile Excecption is :" + ex.Message);
+                objLogger.LogMsg("Error : Function ReadFile Excecption is :" + ex.Message);
                 return null;
             }
         }
@@ -585,7 +585,7 @@ namespace MileVio
                 }
                 catch (Exception ex)
                 {
-                    loggerObj.LogMsg("The record was rejected due to Exception : " + ex.Message);
+                    objLogger.LogMsg("The record was rejected due to Exception : " + ex.Message);
                     iRejected++;
                     i = i + iRecordSize + 4;
                 }
@@ -2242,7 +2242,7 @@ namespace MileVio
             }
             catch (Exception ex)
             {
-                loggerObj.LogMsg(" The ParseMsg failed with Exception : " + ex.Message);
+                objLogger.LogMsg(" The ParseMsg failed with Exception : " + ex.Message);
                 return sOut;
             }
         }
@@ -2259,21 +2259,21 @@ namespace MileVio
         {
             try
             {
-                string RRR = DateTime.Now.ToString("yyMMdd");
+                string strRecordDate = DateTime.Now.ToString("yyMMdd");
                 int FILE_NO = Convert.ToInt32(FILE_NUMBER);
 
-                string rrn = "";
+                string strTraceId = "";
                 if (RRN.Length > 6)
-                { rrn = RRN.Substring(RRN.Length - 6, 6); }
+                { strTraceId = RRN.Substring(RRN.Length - 6, 6); }
                 else
-                     rrn = RRN;
+                     strTraceId = RRN;
                 
-                return "INSERT INTO CHANNELS_TRAN_MDS_TEMP(RECORD_DATE,TRAN_DATE,TRAN_TIME,CARD_NUMBER, TERM_ID,TRAN_AMOUNT,TRAN_SOURCE, TRAN_DEST,MSG_TYPE,TRACE_ID,FILE_NUMBER,RRN,AUTH_CODE,TRAN_CURR,RC_CODE, PCODE, FINANCIAL_FLAG,RE_CODE,PRODUCT,MSG_RESAON_CODE,RECON_STATUS,MATCH_RESULT,SETTL_CURR,LOG_DATE) VALUES ( '" + RRR + "','" + EscapeSqlValue(TRAN_DATE) + "', '" + EscapeSqlValue(TRAN_TIME) + "', '" + EscapeSqlValue(CARD_NUMBER) + "','" + EscapeSqlValue(TERM_ID) + "', '" + EscapeSqlValue(TRAN_AMOUNT) + "','" + EscapeSqlValue(TRAN_SOURCE) + "','" + EscapeSqlValue(TRAN_DEST) + "', '" + EscapeSqlValue(MSG_TYPE) + "', '" + EscapeSqlValue(rrn) + "', " + FILE_NO + ", '" + EscapeSqlValue(RRN) + "', '" + EscapeSqlValue(AUTH_CODE) + "','" + EscapeSqlValue(TRAN_CURR) + "','" + EscapeSqlValue(RC_CODE) + "','" + EscapeSqlValue(PCODE) + "','" + EscapeSqlValue(FINANCIAL_FLAG) + "','" + EscapeSqlValue(RE_CODE) + "','" + EscapeSqlValue(PRODUCT) + "','" + EscapeSqlValue(MSG_RESAON_CODE) + "','0','0','682',sysdate)";
+                return "INSERT INTO CHANNELS_TRAN_MDS_TEMP(RECORD_DATE,TRAN_DATE,TRAN_TIME,CARD_NUMBER, TERM_ID,TRAN_AMOUNT,TRAN_SOURCE, TRAN_DEST,MSG_TYPE,TRACE_ID,FILE_NUMBER,RRN,AUTH_CODE,TRAN_CURR,RC_CODE, PCODE, FINANCIAL_FLAG,RE_CODE,PRODUCT,MSG_RESAON_CODE,RECON_STATUS,MATCH_RESULT,SETTL_CURR,LOG_DATE) VALUES ( '" + strRecordDate + "','" + EscapeSqlValue(TRAN_DATE) + "', '" + EscapeSqlValue(TRAN_TIME) + "', '" + EscapeSqlValue(CARD_NUMBER) + "','" + EscapeSqlValue(TERM_ID) + "', '" + EscapeSqlValue(TRAN_AMOUNT) + "','" + EscapeSqlValue(TRAN_SOURCE) + "','" + EscapeSqlValue(TRAN_DEST) + "', '" + EscapeSqlValue(MSG_TYPE) + "', '" + EscapeSqlValue(strTraceId) + "', " + FILE_NO + ", '" + EscapeSqlValue(RRN) + "', '" + EscapeSqlValue(AUTH_CODE) + "','" + EscapeSqlValue(TRAN_CURR) + "','" + EscapeSqlValue(RC_CODE) + "','" + EscapeSqlValue(PCODE) + "','" + EscapeSqlValue(FINANCIAL_FLAG) + "','" + EscapeSqlValue(RE_CODE) + "','" + EscapeSqlValue(PRODUCT) + "','" + EscapeSqlValue(MSG_RESAON_CODE) + "','0','0','682',sysdate)";
 
             }
             catch (Exception ex)
             {
-                loggerObj.LogMsg("Error: Function:  InsertRecords , Source:  " + ex.Source + " , Exception Message:" + ex.Message);
+                objLogger.LogMsg("Error: Function:  InsertRecords , Source:  " + ex.Source + " , Exception Message:" + ex.Message);
                 return "";
             }
         }

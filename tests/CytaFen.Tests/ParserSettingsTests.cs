@@ -23,7 +23,7 @@ namespace CytaFen.Tests
                 new object[] { objCS.CardScheme, objCS.DBName, objCS.DBUser, objCS.DBPass, objCS.ChannelNo, objCS.TempTableName, objCS.MainTableName, objCS.FetchSPName,
                     objCS.FileNumberSeqName, objCS.InputFileLocation, objCS.InputFileName, objCS.FileNameDtFmt, objCS.ProcessedFileLocation, objCS.Delimiter });
             Assert.Equal(new[] { 2, 4, 1, 50 }, new[] { objCS.MinNoOfFilesToProcess, objCS.MaxNoOfFilesToProcess, objCS.NoOfLinesToSkip, objCS.NoOfBulkInserts });
-            Assert.True(objCS.OffSetLengthFile && !objCS.delimtedFile && !objCS.XMLFile && !objCS.MCIPMFile && !objCS.MadaDailySettlFeeFile);
+            Assert.True(objCS.OffSetLengthFile && !objCS.DelimitedFile && !objCS.XMLFile && !objCS.MCIPMFile && !objCS.MadaDailySettlFeeFile);
             Assert.True(objCS.IgnoreHeaderFooter && objCS.IgnoreHeaderOnly && objCS.TrimResults && objCS.AddFileNumber && objCS.HtmlDecode
                 && objCS.ReplaceNULLS && objCS.ConvertPdfToText && objCS.Debug);
             Assert.False(objCS.CheckProcessLog || objCS.CheckDuplicateLoading || objCS.TruncateTempTable);

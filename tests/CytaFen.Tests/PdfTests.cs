@@ -136,7 +136,7 @@ namespace CytaFen.Tests
             objCS.InputFileName = "SETTL_230115.PDF";
             objCS.lstTrnRcs = new[] { Rcd(null,
                 Col("FEE", "FEE", "File", @"(?<=FEE )[\d.]+") with { StartSentinel = "SOF", EndSentinel = "EOF" },
-                Col("AMOUNT", "AMOUNT", "File", @"(?<=VAT )[\d.]+") with { StartSentinel = "VAT", EndSentinel = "END", ValueRecusive = true }) };
+                Col("AMOUNT", "AMOUNT", "File", @"(?<=VAT )[\d.]+") with { StartSentinel = "VAT", EndSentinel = "END", ValueRecursive = true }) };
 
             Assert.Equal(new[] { "Insert into T_TEMP ( FEE, AMOUNT  ) values ( '12.50', '1.88'  ) " }, objCS.prepareInsertStatements());
         }

@@ -23,9 +23,9 @@ namespace CytaFen.Tests
                 Rx("SETTL_DATE", @"(?<=DATE: )\d{2}/\d{2}/\d{4}") with { ColumnFormat = "DD/MM/YYYY", MappingColumnFormat = "YYYYMMDD", AddDays = 1 },
                 Rx("MERCHANT", "(?<=MERCHANT: ).*", "MERCHANT:", "BEGIN"),
                 Rx("TOTAL", @"(?<=TOTAL: )\d+") with { AmountDividedBy = 100 },
-                Rx("CR_AMOUNT", @"[\d,.]+(?=CR)", "BEGIN TXNS", "END TXNS") with { ValueRecusive = true },
-                Rx("CARD", @"(?<=TXN )\d{4}", "BEGIN TXNS", "END TXNS") with { ValueRecusive = true },
-                Rx("AMOUNT", @"(?<=AMT )[\d,.]+(CR|DR)", "BEGIN TXNS", "END TXNS") with { ValueRecusive = true, AmountContainsComma = true, AmountSignPosition = "R" },
+                Rx("CR_AMOUNT", @"[\d,.]+(?=CR)", "BEGIN TXNS", "END TXNS") with { ValueRecursive = true },
+                Rx("CARD", @"(?<=TXN )\d{4}", "BEGIN TXNS", "END TXNS") with { ValueRecursive = true },
+                Rx("AMOUNT", @"(?<=AMT )[\d,.]+(CR|DR)", "BEGIN TXNS", "END TXNS") with { ValueRecursive = true, AmountContainsComma = true, AmountSignPosition = "R" },
                 Col("FILE_NUMBER", "FILE_NUMBER", "Fixed")),
                 Rcd(null, Rx("TOTAL", @"(?<=TOTAL: )\d+"), Col("FILE_NUMBER", "FILE_NUMBER", "Fixed")) with { strTempTable = "T_SUM" });
 
@@ -62,8 +62,8 @@ namespace CytaFen.Tests
                 Rx("SIGN", @"(?<=\.\d\d)DR") with { ReplaceAmountSign = true },
                 Rx("REV", @"\d+\.\d+(?=DR)") with { ReverseAmountSign = true },
                 Rx("MISSING", ".*", "NOPE", "EOF"),
-                Rx("NO_SECTION", @"\d+", "NOPE", "EOF") with { ValueRecusive = true },
-                Rx("LATE_START", @"\d+", "20.00", "REF") with { ValueRecusive = true }));
+                Rx("NO_SECTION", @"\d+", "NOPE", "EOF") with { ValueRecursive = true },
+                Rx("LATE_START", @"\d+", "20.00", "REF") with { ValueRecursive = true }));
 
             Assert.Equal("Insert into T_TEMP ( REF, SIGN, REV, MISSING, NO_SECTION, LATE_START  ) values ( '" + strRef + "', 'DB', '-20', '', '', ''  ) ",
                 Assert.Single(objCS.prepareInsertStatements()));
