@@ -47,17 +47,17 @@ namespace BelvoNia
             return DecryptedFinalOutput;
         }
 
-        public virtual Boolean LoadSPConfiguration(String strLogLocation, String strCardScheme, JObject content, string strFuncName, out string strProcName, out string[,] strInParameters, out string[,] stroutParameters)
+        public virtual Boolean LoadSPConfiguration(String strLogLocation, String strCardScheme, JObject content, string strFuncName, out string strProcName, out string[,] strInParameters, out string[,] strOutParameters)
         {
             string strFilePath = strLogLocation + Path.DirectorySeparatorChar + strCardScheme + "_DB_Config.xml";
-            Logger tObjLogger = new Logger(strLogLocation, strCardScheme);
+            Logger objLogger = new Logger(strLogLocation, strCardScheme);
             strProcName = "";
             strInParameters = null;
-            stroutParameters = null;
+            strOutParameters = null;
             try
             {
 
-                if (content != null) tObjLogger.LogMsg("content are read as :" + content.ToString());
+                if (content != null) objLogger.LogMsg("content are read as :" + content.ToString());
                 //Loads the XMl file as an XMlDocument.
                 XmlElement rootNode;
 
@@ -90,8 +90,8 @@ namespace BelvoNia
                 if (inParamNames == null && inParamTypes == null && inParamValues == null && inParamDefValues == null)
                     inParamNames = inParamTypes = inParamValues = inParamDefValues = new string[0];
 
-                tObjLogger.LogMsg("Procedure Name Read as:" + strProcName);
-                tObjLogger.LogMsg(" Parameters Length Read as : inParamNames.Length" + inParamNames.Length + " inParamTypes.Length-" + inParamTypes.Length + " inParamDefValues.Length-" + inParamDefValues.Length + " outParamNames.Length-" + outParamNames.Length + " outParamTypes.Length-" + outParamTypes.Length);
+                objLogger.LogMsg("Procedure Name Read as:" + strProcName);
+                objLogger.LogMsg(" Parameters Length Read as : inParamNames.Length" + inParamNames.Length + " inParamTypes.Length-" + inParamTypes.Length + " inParamDefValues.Length-" + inParamDefValues.Length + " outParamNames.Length-" + outParamNames.Length + " outParamTypes.Length-" + outParamTypes.Length);
                 if (inParamNames.Length == inParamTypes.Length && inParamTypes.Length == inParamValues.Length && inParamTypes.Length == inParamDefValues.Length && outParamNames.Length == outParamTypes.Length)
                 {
                     strInParameters = new string[inParamNames.Length, 3];
@@ -102,17 +102,17 @@ namespace BelvoNia
                         strInParameters[i, 1] = inParamTypes[i].Trim();
                         inParamValues[i] = inParamValues[i].Trim();
                         strInParameters[i, 2] = content != null && content[inParamValues[i]] != null ? content[inParamValues[i]].ToString() : inParamDefValues[i].Trim();
-                        tObjLogger.LogMsg(" Input Parameters Values are Read as : strInParameters[" + i + ", 0] -" + strInParameters[i, 0]);
-                        tObjLogger.LogMsg(" Input Parameters Values are Read as : strInParameters[" + i + ", 1] -" + strInParameters[i, 1]);
-                        tObjLogger.LogMsg(" Input Parameters Values are Read as : strInParameters[" + i + ", 2] -" + strInParameters[i, 2]);
+                        objLogger.LogMsg(" Input Parameters Values are Read as : strInParameters[" + i + ", 0] -" + strInParameters[i, 0]);
+                        objLogger.LogMsg(" Input Parameters Values are Read as : strInParameters[" + i + ", 1] -" + strInParameters[i, 1]);
+                        objLogger.LogMsg(" Input Parameters Values are Read as : strInParameters[" + i + ", 2] -" + strInParameters[i, 2]);
                     }
 
-                    stroutParameters = new string[outParamTypes.Length, 3];
+                    strOutParameters = new string[outParamTypes.Length, 3];
 
                     for (int i = 0; i < outParamNames.Length; i++)
                     {
-                        stroutParameters[i, 0] = outParamNames[i].Trim();
-                        stroutParameters[i, 1] = outParamTypes[i].Trim();
+                        strOutParameters[i, 0] = outParamNames[i].Trim();
+                        strOutParameters[i, 1] = outParamTypes[i].Trim();
                     }
 
                     return true;
@@ -123,7 +123,7 @@ namespace BelvoNia
             }
             catch (Exception e1)
             {
-                tObjLogger.LogMsg("Exception inside LoadSPConfiguration : " + e1.Message);
+                objLogger.LogMsg("Exception inside LoadSPConfiguration : " + e1.Message);
                 return false;
             }
         }
@@ -184,10 +184,10 @@ namespace BelvoNia
             {
                 if (objCS.VerifyHealth.Contains(","))
                 {
-                    string[] verifyList = objCS.VerifyHealth.ToString().Split(new string[] { "," }, StringSplitOptions.None);
-                    foreach (string file in verifyList)
+                    string[] verifyList = objCS.VerifyHealth.Split(new string[] { "," }, StringSplitOptions.None);
+                    foreach (string strHealthCheck in verifyList)
                     {
-                        if (!objCS.CheckFileHealth(file.Trim(), out strResMsg))
+                        if (!objCS.CheckFileHealth(strHealthCheck.Trim(), out strResMsg))
                         {
                             strResMsg = "The file(s) are not valid! < "+ strResMsg + ">";
                             if (!objCFJP.EndApplicationJob(strResMsg, objCFJP.GetJobName(objCS.CardScheme)))
@@ -337,7 +337,6 @@ namespace BelvoNia
                     objProcessData.RECORDS_REJECTED = 0;
 
 				objCS.objLogger.LogMsg("Start Preparing Batch Statements ");
-                    int counter = iBulkInserts + 1;
                     int iRet = 0;
                     int idx;
                     for (idx = 1; idx <= strQueries.Count(); idx = idx + 1)
@@ -349,7 +348,6 @@ namespace BelvoNia
                             idx = idx + 1;
                             continue;
                         }
-                        counter = iBulkInserts + 1;
                         StringBuilder strbuf = new StringBuilder(iBulkInserts);
                         strbuf.Append("begin ");
                         int index = 0;
@@ -376,7 +374,6 @@ namespace BelvoNia
                         }
 
                         strbuf.Append(" end;");
-                        int iMaxRetry = 0;
                         bool blRetVal = objCFJP.localDB.ExecuteNonQuery(strbuf.ToString(), null, null, out iRet);
                         if (blRetVal)
                         {
@@ -417,29 +414,28 @@ namespace BelvoNia
                     //ObjectName, InParameterNames, InParameterValues, InParameterDefValues, outParameterNames, outParameterTypes are the parameters,  FetchSPName: SP Name
                     if (!string.IsNullOrEmpty(objCS.FetchSPName))
                     {
-                        JObject DBContent = new JObject();
+                        JObject objDBContent = new JObject();
 
-                        DBContent.Add("P_FILE_NUMBER", objCS.iFileNumber);
+                        objDBContent.Add("P_FILE_NUMBER", objCS.iFileNumber);
 
                         objCS.objLogger.LogMsg("Before Executing Procedure 2 for Populating To Transaction Table ");
-                        if (this.LoadSPConfiguration(strLogLocationIN, objCS.CardScheme, DBContent, objCS.FetchSPName, out string strProcName, out string[,] strInParameters, out string[,] stroutParameters))
+                        if (this.LoadSPConfiguration(strLogLocationIN, objCS.CardScheme, objDBContent, objCS.FetchSPName, out string strProcName, out string[,] strInParameters, out string[,] strOutParameters))
                         {
                             try
                             {
-                                int iRetValue;
                                 string strExceptionMessage = null;
-                                DataTable dtRetData = objCFJP.localDB.GetDataTableFromSP(strProcName, strInParameters, stroutParameters, out strExceptionMessage);
+                                DataTable dtRetData = objCFJP.localDB.GetDataTableFromSP(strProcName, strInParameters, strOutParameters, out strExceptionMessage);
 
-                                if (stroutParameters[2, 2].Trim().ToUpper().Equals("SUCCESSFUL"))
+                                if (strOutParameters[2, 2].Trim().ToUpper().Equals("SUCCESSFUL"))
                                 {
                                     objCS.objLogger.LogMsg("Transactions are successfully filled to Main table. ");
                                     objProcessData.PROCESSING_STATUS = "002";
                                 }
                                 else
                                 {
-                                    strRetMsg = "Exception:" + stroutParameters[2, 2];
+                                    strRetMsg = "Exception:" + strOutParameters[2, 2];
                                     objProcessData.PROCESSING_STATUS = "003";
-                                    objCS.objLogger.LogMsg("Transactions could not be filled to Main table, with exception message as " + stroutParameters[2, 2]);
+                                    objCS.objLogger.LogMsg("Transactions could not be filled to Main table, with exception message as " + strOutParameters[2, 2]);
                                 }
                             }
                             catch (Exception e)

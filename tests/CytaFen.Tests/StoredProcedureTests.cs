@@ -19,15 +19,15 @@ namespace CytaFen.Tests
         {
             int iFileNumber = new Random().Next(100000, 900000);
             Execute("insert into amex_tran_temp (file_number, card_number, tran_amount) values (" + iFileNumber + ", '4111', 12.5), (" + iFileNumber + ", '5500', 3)");
-            JObject DBContent = new JObject();
-            DBContent.Add("P_FILE_NUMBER", iFileNumber);
+            JObject objDBContent = new JObject();
+            objDBContent.Add("P_FILE_NUMBER", iFileNumber);
 
-            Assert.True(new EJCSLoader().LoadSPConfiguration(CytaFenDir, "AMEX", DBContent, "Fill_Amex_Tran", out string strProcName, out string[,] strInParameters, out string[,] stroutParameters));
+            Assert.True(new EJCSLoader().LoadSPConfiguration(CytaFenDir, "AMEX", objDBContent, "Fill_Amex_Tran", out string strProcName, out string[,] strInParameters, out string[,] strOutParameters));
             Assert.Equal(new[] { "FILL_AMEX_TRAN", "P_FILE_NUMBER", "Number", iFileNumber.ToString() }, new[] { strProcName, strInParameters[0, 0], strInParameters[0, 1], strInParameters[0, 2] });
 
-            DataTable dtRetData = NewDB().GetDataTableFromSP(strProcName, strInParameters, stroutParameters, out string strMessage);
+            DataTable dtRetData = NewDB().GetDataTableFromSP(strProcName, strInParameters, strOutParameters, out string strMessage);
             Assert.Equal("Successful", strMessage);
-            Assert.Equal(new[] { "2", "0", "SUCCESSFUL" }, new[] { stroutParameters[0, 2], stroutParameters[1, 2], stroutParameters[2, 2] });
+            Assert.Equal(new[] { "2", "0", "SUCCESSFUL" }, new[] { strOutParameters[0, 2], strOutParameters[1, 2], strOutParameters[2, 2] });
             Assert.Equal(1, dtRetData.Rows.Count);
             Assert.Equal(2L, Query("select count(*) from amex_tran where file_number = " + iFileNumber).Rows[0][0]);
             Assert.Equal(0L, Query("select count(*) from amex_tran_temp where file_number = " + iFileNumber).Rows[0][0]);
@@ -36,7 +36,7 @@ namespace CytaFen.Tests
         [Fact]
         public void DefaultValueIsTakenWithoutContent()
         {
-            Assert.True(new EJCSLoader().LoadSPConfiguration(CytaFenDir, "AMEX", null, "FILL_AMEX_TRAN", out string strProcName, out string[,] strInParameters, out string[,] stroutParameters));
+            Assert.True(new EJCSLoader().LoadSPConfiguration(CytaFenDir, "AMEX", null, "FILL_AMEX_TRAN", out string strProcName, out string[,] strInParameters, out string[,] strOutParameters));
             Assert.Equal("0", strInParameters[0, 2]);
         }
 
