@@ -9,7 +9,7 @@ namespace TelreNo
         // *************************************************************
         // LITERAL CONSTANTS
         // *************************************************************
-        private const String XML_DB_ROOT_NODE = "EvlevexPDFCfg";
+        private const String XML_PDF_ROOT_NODE = "EvlevexPDFCfg";
         private const String XML_OBJ_PNO = "PageNo";
         private const String XML_OBJ_XPOS = "XPos";
         private const String XML_OBJ_YPOS = "YPos";
@@ -19,7 +19,7 @@ namespace TelreNo
 
         public string[] GetObjectNames(string strCfgLocation, string strConfigName)
         {
-            string strSPXmlFile = strCfgLocation + System.IO.Path.DirectorySeparatorChar + "PDF_" + strConfigName + "_Config.xml";
+            string strPDFXmlFile = strCfgLocation + System.IO.Path.DirectorySeparatorChar + "PDF_" + strConfigName + "_Config.xml";
             Logger objLogger = new Logger(strCfgLocation);
 
             List<string> listOfObjectNames = new List<string>();
@@ -27,7 +27,7 @@ namespace TelreNo
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.XmlResolver = null;
-                xmlDoc.Load(strSPXmlFile);
+                xmlDoc.Load(strPDFXmlFile);
 
                 XmlElement root = xmlDoc.DocumentElement;
                 if (root != null && root.ChildNodes.Count > 0)
@@ -43,16 +43,16 @@ namespace TelreNo
                 }
                 return listOfObjectNames.ToArray();
             }
-            catch (Exception E)
+            catch (Exception ex)
             {
-                objLogger.LogMsg("Exception inside GetObjectNames : " + E.Message);
+                objLogger.LogMsg("Exception inside GetObjectNames : " + ex.Message);
                 return listOfObjectNames.ToArray();
             }
         }
 
         public bool LoadCfgGivenObject(string strCfgLocation, string strConfigName, string strObjectName, out string strPageNo, out string strXPOS, out string strYPOS, out string strWidth, out string strHeight)
         {
-            string strSPXmlFile = strCfgLocation + System.IO.Path.DirectorySeparatorChar + "PDF_" + strConfigName + "_Config.xml";
+            string strPDFXmlFile = strCfgLocation + System.IO.Path.DirectorySeparatorChar + "PDF_" + strConfigName + "_Config.xml";
             Logger objLogger = new Logger(strCfgLocation);
             strXPOS = "";
             strYPOS = "";
@@ -63,7 +63,7 @@ namespace TelreNo
             {
                 XmlDocument xmlDoc = new XmlDocument();
                 xmlDoc.XmlResolver = null;
-                xmlDoc.Load(strSPXmlFile);
+                xmlDoc.Load(strPDFXmlFile);
 
                 XmlElement root = xmlDoc.DocumentElement;
                 if (root != null && root.ChildNodes.Count > 0)
@@ -100,9 +100,9 @@ namespace TelreNo
                 }
                 return true;
             }
-            catch (Exception E)
+            catch (Exception ex)
             {
-                objLogger.LogMsg("Exception inside LoadSPConfiguration : " + E.Message);
+                objLogger.LogMsg("Exception inside LoadSPConfiguration : " + ex.Message);
                 return false;
             }
         }

@@ -17,45 +17,45 @@ namespace TelreNo
 		public void PrepareRectValue(string strPDFPath)
 		{
 			int iPageNumber = 1;
-			string thePDFText = "";
+			string strPDFText = "";
 
-			using (iTextSharp.text.pdf.PdfReader PDFreader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
+			using (iTextSharp.text.pdf.PdfReader objPDFReader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
 			{
 				//Get document size 
-				iTextSharp.text.Rectangle PageSize = PDFreader.GetPageSize(iPageNumber);
-				for (float hh = 0; hh <= PageSize.Height; hh = hh + 12)
+				iTextSharp.text.Rectangle objPageSize = objPDFReader.GetPageSize(iPageNumber);
+				for (float fYPos = 0; fYPos <= objPageSize.Height; fYPos = fYPos + 12)
 				{
-					for (float ww = 0; ww <= PageSize.Width; ww = ww + 12)
+					for (float fXPos = 0; fXPos <= objPageSize.Width; fXPos = fXPos + 12)
 					{
-						RectangleJ rect = new RectangleJ(ww, hh, 12, 12);
-						RenderFilter thefilter = new RegionTextRenderFilter(rect);
-						ITextExtractionStrategy strategyText = new FilteredTextRenderListener(new LocationTextExtractionStrategy(), thefilter);
-						thePDFText = PdfTextExtractor.GetTextFromPage(PDFreader, iPageNumber, strategyText);
-						objLogger.LogMsg("Grid Values --" + ww.ToString() + "--" + hh.ToString() +
-							"--" + 12.ToString() + "--" + 12.ToString() + "\\n Value:" + thePDFText);
+						RectangleJ rect = new RectangleJ(fXPos, fYPos, 12, 12);
+						RenderFilter objFilter = new RegionTextRenderFilter(rect);
+						ITextExtractionStrategy strategyText = new FilteredTextRenderListener(new LocationTextExtractionStrategy(), objFilter);
+						strPDFText = PdfTextExtractor.GetTextFromPage(objPDFReader, iPageNumber, strategyText);
+						objLogger.LogMsg("Grid Values --" + fXPos.ToString() + "--" + fYPos.ToString() +
+							"--" + 12.ToString() + "--" + 12.ToString() + "\\n Value:" + strPDFText);
 					}
 				}
 			}
 		}
 		public void PrintRectValue(string strPDFPath)
 		{
-			string thePDFText = "";
-			using (iTextSharp.text.pdf.PdfReader PDFreader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
+			string strPDFText = "";
+			using (iTextSharp.text.pdf.PdfReader objPDFReader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
 			{
-				for (int page = 1; page <= PDFreader.NumberOfPages; page++)
+				for (int page = 1; page <= objPDFReader.NumberOfPages; page++)
 				{
 					//Get document size 
-					iTextSharp.text.Rectangle PageSize = PDFreader.GetPageSize(page);
-					for (float hh = 0; hh <= PageSize.Height; hh = hh + 12)
+					iTextSharp.text.Rectangle objPageSize = objPDFReader.GetPageSize(page);
+					for (float fYPos = 0; fYPos <= objPageSize.Height; fYPos = fYPos + 12)
 					{
-						for (float ww = 0; ww <= PageSize.Width; ww = ww + 12)
+						for (float fXPos = 0; fXPos <= objPageSize.Width; fXPos = fXPos + 12)
 						{
-							RectangleJ rect = new RectangleJ(ww, hh, 12, 12);
-							RenderFilter thefilter = new RegionTextRenderFilter(rect);
-							ITextExtractionStrategy strategyText = new FilteredTextRenderListener(new LocationTextExtractionStrategy(), thefilter);
-							thePDFText = PdfTextExtractor.GetTextFromPage(PDFreader, page, strategyText);
-							objLogger.LogMsg("Grid Values --" + ww.ToString() + "--" + hh.ToString() +
-								"--" + 12.ToString() + "--" + 12.ToString() + "\\n Value:" + thePDFText);
+							RectangleJ rect = new RectangleJ(fXPos, fYPos, 12, 12);
+							RenderFilter objFilter = new RegionTextRenderFilter(rect);
+							ITextExtractionStrategy strategyText = new FilteredTextRenderListener(new LocationTextExtractionStrategy(), objFilter);
+							strPDFText = PdfTextExtractor.GetTextFromPage(objPDFReader, page, strategyText);
+							objLogger.LogMsg("Grid Values --" + fXPos.ToString() + "--" + fYPos.ToString() +
+								"--" + 12.ToString() + "--" + 12.ToString() + "\\n Value:" + strPDFText);
 						}
 					}
 				}
@@ -88,22 +88,22 @@ namespace TelreNo
 			float.TryParse(strHeight, NumberStyles.Float, CultureInfo.InvariantCulture, out fHeight);
 			int.TryParse(strPageNo, out iPageNo);
 
-			using (iTextSharp.text.pdf.PdfReader PDFreader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
+			using (iTextSharp.text.pdf.PdfReader objPDFReader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
 			{
 				try
 				{
 					RectangleJ rect = new RectangleJ(fXPos, fYPos, fWidth, fHeight);
-					RenderFilter thefilter = new RegionTextRenderFilter(rect);
-					ITextExtractionStrategy strategyText = new FilteredTextRenderListener(new LocationTextExtractionStrategy(), thefilter);
-					strObjectValue = PdfTextExtractor.GetTextFromPage(PDFreader, iPageNo, strategyText);
+					RenderFilter objFilter = new RegionTextRenderFilter(rect);
+					ITextExtractionStrategy strategyText = new FilteredTextRenderListener(new LocationTextExtractionStrategy(), objFilter);
+					strObjectValue = PdfTextExtractor.GetTextFromPage(objPDFReader, iPageNo, strategyText);
 					objLogger.LogMsg("Reading from --" + fXPos.ToString() + "--" + fYPos.ToString() +
 						"--" + fWidth.ToString() + "--" + fHeight.ToString() + "--" + strObjectValue);
 					return strObjectValue;
 				}
-				catch(Exception E)
+				catch (Exception ex)
 				{
 					objLogger.LogMsg("Exception to read the configurations from file <" + strPDFPath + "> for object<" + strObjectName + ">");
-					objLogger.LogMsg("Exception is: " + E.Message);
+					objLogger.LogMsg("Exception is: " + ex.Message);
 					return "";
 				}
 			}
@@ -114,21 +114,21 @@ namespace TelreNo
 			strPDFText = "";
 			try
 			{
-				using (iTextSharp.text.pdf.PdfReader PDFreader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
+				using (iTextSharp.text.pdf.PdfReader objPDFReader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
 				{
-					for (int page = 1; page <= PDFreader.NumberOfPages; page++)
+					for (int page = 1; page <= objPDFReader.NumberOfPages; page++)
 					{
 						ITextExtractionStrategy strategyText = new LocationTextExtractionStrategy();
-						strPDFText = strPDFText + PdfTextExtractor.GetTextFromPage(PDFreader, page, strategyText) + "\n";
+						strPDFText = strPDFText + PdfTextExtractor.GetTextFromPage(objPDFReader, page, strategyText) + "\n";
 					}
 				}
 				objLogger.LogMsg("Read the text of file <" + strPDFPath + ">");
 				return true;
 			}
-			catch (Exception E)
+			catch (Exception ex)
 			{
 				objLogger.LogMsg("Exception to read the text from file <" + strPDFPath + ">");
-				objLogger.LogMsg("Exception is: " + E.Message);
+				objLogger.LogMsg("Exception is: " + ex.Message);
 				return false;
 			}
 		}
@@ -160,11 +160,11 @@ namespace TelreNo
 				return "";
 			}
 
-			foreach (string strObject_ in strObjectNames)
+			foreach (string strObjectName in strObjectNames)
             {
-                if (!objPDFCfgReader.LoadCfgGivenObject(strCfgLocation, strConfigName, strObject_, out strPageNo, out strXPos, out strYPos, out strWidth, out strHeight))
+                if (!objPDFCfgReader.LoadCfgGivenObject(strCfgLocation, strConfigName, strObjectName, out strPageNo, out strXPos, out strYPos, out strWidth, out strHeight))
                 {
-                    objLogger.LogMsg("Unable to read the configurations from file <" + strPDFPath + "> for object<" + strObject_ + ">");
+                    objLogger.LogMsg("Unable to read the configurations from file <" + strPDFPath + "> for object<" + strObjectName + ">");
                     return "";
                 }
                 float.TryParse(strXPos, NumberStyles.Float, CultureInfo.InvariantCulture, out fXPos);
@@ -172,21 +172,21 @@ namespace TelreNo
                 float.TryParse(strWidth, NumberStyles.Float, CultureInfo.InvariantCulture, out fWidth);
                 float.TryParse(strHeight, NumberStyles.Float, CultureInfo.InvariantCulture, out fHeight);
                 int.TryParse(strPageNo, out iPageNo);
-                using (iTextSharp.text.pdf.PdfReader PDFreader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
+                using (iTextSharp.text.pdf.PdfReader objPDFReader = new iTextSharp.text.pdf.PdfReader(strPDFPath))
                 {
                     try
                     {
                         RectangleJ rect = new RectangleJ(fXPos, fYPos, fWidth, fHeight);
-                        RenderFilter thefilter = new RegionTextRenderFilter(rect);
-                        ITextExtractionStrategy strategyText = new FilteredTextRenderListener(new LocationTextExtractionStrategy(), thefilter);
-                        strObjectValue = PdfTextExtractor.GetTextFromPage(PDFreader, iPageNo, strategyText);
-						strQueryHeader = strQueryHeader + strObject_ + ", ";
+                        RenderFilter objFilter = new RegionTextRenderFilter(rect);
+                        ITextExtractionStrategy strategyText = new FilteredTextRenderListener(new LocationTextExtractionStrategy(), objFilter);
+                        strObjectValue = PdfTextExtractor.GetTextFromPage(objPDFReader, iPageNo, strategyText);
+						strQueryHeader = strQueryHeader + strObjectName + ", ";
 						strQueryData = strQueryData + "'" + strObjectValue.Replace("'", "''") + "', ";
                     }
-                    catch (Exception E)
+                    catch (Exception ex)
                     {
-						objLogger.LogMsg("Exception to read the configurations from file <" + strPDFPath + "> for object<" + strObject_ + ">");
-                        objLogger.LogMsg("Exception is: " + E.Message);
+						objLogger.LogMsg("Exception to read the configurations from file <" + strPDFPath + "> for object<" + strObjectName + ">");
+                        objLogger.LogMsg("Exception is: " + ex.Message);
                         return "";
                     }
                 }
