@@ -174,7 +174,7 @@ namespace CrystalAnalysisCommonControlsLib
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
 			Guid g = new Guid(new byte[] {0x01, 0xC0, 0xCD, 0x70, 0xA8, 0x43, 0xD4, 0x11, 0x9E, 0x0D, 0x00, 0x90, 0x27, 0x41, 0xEE, 0x80});
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-			m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmp));
+			m_ConnectionPoint = tmp;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		
@@ -187,13 +187,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper[] eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper[1] ;
-				eventSinkHelper[0] = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])), out pdwCookie);
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_dwCookie = pdwCookie;
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_OnContextMenuDelegate = _ISAValueGridControlEvents_OnContextMenuhandler;
-				m_aEventSinkHelpers.Add(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])));
+				m_ConnectionPoint.Advise(eventSinkHelper, out pdwCookie);
+				eventSinkHelper.m_dwCookie = pdwCookie;
+				eventSinkHelper.m_OnContextMenuDelegate = _ISAValueGridControlEvents_OnContextMenuhandler;
+				m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 		}
 		
@@ -206,7 +205,7 @@ namespace CrystalAnalysisCommonControlsLib
 					int len = m_aEventSinkHelpers.Count;
 					for (int index = 0; index < len; index++)
 					{
-						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)((m_aEventSinkHelpers[index])) ;
+						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (null!= tmp.m_OnContextMenuDelegate && tmp.m_OnContextMenuDelegate.Equals(_ISAValueGridControlEvents_OnContextMenuhandler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
@@ -232,13 +231,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper[] eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper[1] ;
-				eventSinkHelper[0] = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])), out pdwCookie);
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_dwCookie = pdwCookie;
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_OnSelectionChangedDelegate = _ISAValueGridControlEvents_OnSelectionChangedhandler;
-				m_aEventSinkHelpers.Add(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])));
+				m_ConnectionPoint.Advise(eventSinkHelper, out pdwCookie);
+				eventSinkHelper.m_dwCookie = pdwCookie;
+				eventSinkHelper.m_OnSelectionChangedDelegate = _ISAValueGridControlEvents_OnSelectionChangedhandler;
+				m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 		}
 		
@@ -251,7 +249,7 @@ namespace CrystalAnalysisCommonControlsLib
 					int len = m_aEventSinkHelpers.Count;
 					for (int index = 0; index < len; index++)
 					{
-						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)((m_aEventSinkHelpers[index])) ;
+						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (null!= tmp.m_OnSelectionChangedDelegate && tmp.m_OnSelectionChangedDelegate.Equals(_ISAValueGridControlEvents_OnSelectionChangedhandler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
@@ -277,13 +275,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper[] eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper[1] ;
-				eventSinkHelper[0] = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])), out pdwCookie);
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_dwCookie = pdwCookie;
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_OnDoubleClickedDelegate = _ISAValueGridControlEvents_OnDoubleClickedhandler;
-				m_aEventSinkHelpers.Add(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])));
+				m_ConnectionPoint.Advise(eventSinkHelper, out pdwCookie);
+				eventSinkHelper.m_dwCookie = pdwCookie;
+				eventSinkHelper.m_OnDoubleClickedDelegate = _ISAValueGridControlEvents_OnDoubleClickedhandler;
+				m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 		}
 		
@@ -296,7 +293,7 @@ namespace CrystalAnalysisCommonControlsLib
 					int len = m_aEventSinkHelpers.Count;
 					for (int index = 0; index < len; index++)
 					{
-						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)((m_aEventSinkHelpers[index])) ;
+						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (null!= tmp.m_OnDoubleClickedDelegate && tmp.m_OnDoubleClickedDelegate.Equals(_ISAValueGridControlEvents_OnDoubleClickedhandler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
@@ -322,13 +319,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper[] eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper[1] ;
-				eventSinkHelper[0] = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])), out pdwCookie);
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_dwCookie = pdwCookie;
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_OnToolbarButtonClickedDelegate = _ISAValueGridControlEvents_OnToolbarButtonClickedhandler;
-				m_aEventSinkHelpers.Add(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])));
+				m_ConnectionPoint.Advise(eventSinkHelper, out pdwCookie);
+				eventSinkHelper.m_dwCookie = pdwCookie;
+				eventSinkHelper.m_OnToolbarButtonClickedDelegate = _ISAValueGridControlEvents_OnToolbarButtonClickedhandler;
+				m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 		}
 		
@@ -341,7 +337,7 @@ namespace CrystalAnalysisCommonControlsLib
 					int len = m_aEventSinkHelpers.Count;
 					for (int index = 0; index < len; index++)
 					{
-						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)((m_aEventSinkHelpers[index])) ;
+						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (null!= tmp.m_OnToolbarButtonClickedDelegate && tmp.m_OnToolbarButtonClickedDelegate.Equals(_ISAValueGridControlEvents_OnToolbarButtonClickedhandler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
@@ -367,13 +363,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper[] eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper[1] ;
-				eventSinkHelper[0] = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])), out pdwCookie);
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_dwCookie = pdwCookie;
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_MouseDownDelegate = _ISAValueGridControlEvents_MouseDownhandler;
-				m_aEventSinkHelpers.Add(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])));
+				m_ConnectionPoint.Advise(eventSinkHelper, out pdwCookie);
+				eventSinkHelper.m_dwCookie = pdwCookie;
+				eventSinkHelper.m_MouseDownDelegate = _ISAValueGridControlEvents_MouseDownhandler;
+				m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 		}
 		
@@ -386,7 +381,7 @@ namespace CrystalAnalysisCommonControlsLib
 					int len = m_aEventSinkHelpers.Count;
 					for (int index = 0; index < len; index++)
 					{
-						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)((m_aEventSinkHelpers[index])) ;
+						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (null!= tmp.m_MouseDownDelegate && tmp.m_MouseDownDelegate.Equals(_ISAValueGridControlEvents_MouseDownhandler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
@@ -412,13 +407,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper[] eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper[1] ;
-				eventSinkHelper[0] = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])), out pdwCookie);
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_dwCookie = pdwCookie;
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_MouseMoveDelegate = _ISAValueGridControlEvents_MouseMovehandler;
-				m_aEventSinkHelpers.Add(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])));
+				m_ConnectionPoint.Advise(eventSinkHelper, out pdwCookie);
+				eventSinkHelper.m_dwCookie = pdwCookie;
+				eventSinkHelper.m_MouseMoveDelegate = _ISAValueGridControlEvents_MouseMovehandler;
+				m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 		}
 		
@@ -431,7 +425,7 @@ namespace CrystalAnalysisCommonControlsLib
 					int len = m_aEventSinkHelpers.Count;
 					for (int index = 0; index < len; index++)
 					{
-						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)((m_aEventSinkHelpers[index])) ;
+						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (null!= tmp.m_MouseMoveDelegate && tmp.m_MouseMoveDelegate.Equals(_ISAValueGridControlEvents_MouseMovehandler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
@@ -457,13 +451,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper[] eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper[1] ;
-				eventSinkHelper[0] = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])), out pdwCookie);
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_dwCookie = pdwCookie;
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_MouseUpDelegate = _ISAValueGridControlEvents_MouseUphandler;
-				m_aEventSinkHelpers.Add(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])));
+				m_ConnectionPoint.Advise(eventSinkHelper, out pdwCookie);
+				eventSinkHelper.m_dwCookie = pdwCookie;
+				eventSinkHelper.m_MouseUpDelegate = _ISAValueGridControlEvents_MouseUphandler;
+				m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 		}
 		
@@ -476,7 +469,7 @@ namespace CrystalAnalysisCommonControlsLib
 					int len = m_aEventSinkHelpers.Count;
 					for (int index = 0; index < len; index++)
 					{
-						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)((m_aEventSinkHelpers[index])) ;
+						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (null!= tmp.m_MouseUpDelegate && tmp.m_MouseUpDelegate.Equals(_ISAValueGridControlEvents_MouseUphandler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
@@ -502,13 +495,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper[] eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper[1] ;
-				eventSinkHelper[0] = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])), out pdwCookie);
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_dwCookie = pdwCookie;
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_KeyDownDelegate = _ISAValueGridControlEvents_KeyDownhandler;
-				m_aEventSinkHelpers.Add(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])));
+				m_ConnectionPoint.Advise(eventSinkHelper, out pdwCookie);
+				eventSinkHelper.m_dwCookie = pdwCookie;
+				eventSinkHelper.m_KeyDownDelegate = _ISAValueGridControlEvents_KeyDownhandler;
+				m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 		}
 		
@@ -521,7 +513,7 @@ namespace CrystalAnalysisCommonControlsLib
 					int len = m_aEventSinkHelpers.Count;
 					for (int index = 0; index < len; index++)
 					{
-						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)((m_aEventSinkHelpers[index])) ;
+						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (null!= tmp.m_KeyDownDelegate && tmp.m_KeyDownDelegate.Equals(_ISAValueGridControlEvents_KeyDownhandler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
@@ -547,13 +539,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper[] eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper[1] ;
-				eventSinkHelper[0] = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])), out pdwCookie);
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_dwCookie = pdwCookie;
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_KeyPressDelegate = _ISAValueGridControlEvents_KeyPresshandler;
-				m_aEventSinkHelpers.Add(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])));
+				m_ConnectionPoint.Advise(eventSinkHelper, out pdwCookie);
+				eventSinkHelper.m_dwCookie = pdwCookie;
+				eventSinkHelper.m_KeyPressDelegate = _ISAValueGridControlEvents_KeyPresshandler;
+				m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 		}
 		
@@ -566,7 +557,7 @@ namespace CrystalAnalysisCommonControlsLib
 					int len = m_aEventSinkHelpers.Count;
 					for (int index = 0; index < len; index++)
 					{
-						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)((m_aEventSinkHelpers[index])) ;
+						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (null!= tmp.m_KeyPressDelegate && tmp.m_KeyPressDelegate.Equals(_ISAValueGridControlEvents_KeyPresshandler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);
@@ -592,13 +583,12 @@ namespace CrystalAnalysisCommonControlsLib
 				{
 					Init();
 				}
-				_ISAValueGridControlEvents_SinkHelper[] eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper[1] ;
-				eventSinkHelper[0] = new _ISAValueGridControlEvents_SinkHelper();
+				_ISAValueGridControlEvents_SinkHelper eventSinkHelper = new _ISAValueGridControlEvents_SinkHelper();
 				int pdwCookie = 0;
-				m_ConnectionPoint.Advise(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])), out pdwCookie);
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_dwCookie = pdwCookie;
-				((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])).m_KeyUpDelegate = _ISAValueGridControlEvents_KeyUphandler;
-				m_aEventSinkHelpers.Add(((_ISAValueGridControlEvents_SinkHelper)(eventSinkHelper[0])));
+				m_ConnectionPoint.Advise(eventSinkHelper, out pdwCookie);
+				eventSinkHelper.m_dwCookie = pdwCookie;
+				eventSinkHelper.m_KeyUpDelegate = _ISAValueGridControlEvents_KeyUphandler;
+				m_aEventSinkHelpers.Add(eventSinkHelper);
 			}
 		}
 		
@@ -611,7 +601,7 @@ namespace CrystalAnalysisCommonControlsLib
 					int len = m_aEventSinkHelpers.Count;
 					for (int index = 0; index < len; index++)
 					{
-						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)((m_aEventSinkHelpers[index])) ;
+						_ISAValueGridControlEvents_SinkHelper tmp = (_ISAValueGridControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 						if (null!= tmp.m_KeyUpDelegate && tmp.m_KeyUpDelegate.Equals(_ISAValueGridControlEvents_KeyUphandler))
 						{
 							m_aEventSinkHelpers.RemoveAt(index);

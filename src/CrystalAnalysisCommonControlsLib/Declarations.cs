@@ -1,6 +1,6 @@
-// Declarations that the files of this part use and no file of it holds: the coclass interfaces, the event
-// interfaces of the coclasses (which declare no events), _IItemEditEvents, ISAValueGridOnIRowset, the OLE structs
-// and unions named in signatures, CrFieldValueTypeEnum and ISCRPropertyBag. Only what their users need.
+// The coclass interfaces, the event interfaces of the coclasses (which declare no events), _IItemEditEvents,
+// ISAValueGridOnIRowset, the OLE structs and unions named in signatures, CrFieldValueTypeEnum and ISCRPropertyBag,
+// with only what their users need.
 namespace CrystalAnalysisCommonControlsLib
 {
     using System.Runtime.InteropServices;

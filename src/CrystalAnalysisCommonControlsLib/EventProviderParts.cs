@@ -1,4 +1,4 @@
-// The missing parts of the event providers and sink helpers: each provider's Dispose calls a Finalize() that
+// The event providers' and sink helpers' other parts: each provider's Dispose calls a Finalize() that
 // unadvises the sinks still advised, and two sink helpers implement the out-bool methods of their source interfaces
 // by forwarding to their ref-bool methods (the caller's flag stays as it is when no handler sets it).
 namespace CrystalAnalysisCommonControlsLib
@@ -83,16 +83,16 @@ namespace CrystalAnalysisCommonControlsLib
 
     public sealed partial class _ISAValueGridControlEvents_SinkHelper
     {
-        void _ISAValueGridControlEvents.OnContextMenu(int a, int b, CaValueGridControlContext c, out bool d)
+        void _ISAValueGridControlEvents.OnContextMenu(int x, int y, CaValueGridControlContext eContext, out bool pvbOverridden)
         {
-            Unsafe.SkipInit(out d);
-            OnContextMenu(a, b, c, ref d);
+            Unsafe.SkipInit(out pvbOverridden);
+            OnContextMenu(x, y, eContext, ref pvbOverridden);
         }
 
-        void _ISAValueGridControlEvents.OnToolbarButtonClicked(CaValueGridToolbarButtonIDEnum a, out bool b)
+        void _ISAValueGridControlEvents.OnToolbarButtonClicked(CaValueGridToolbarButtonIDEnum eButtonID, out bool pvbOverridden)
         {
-            Unsafe.SkipInit(out b);
-            OnToolbarButtonClicked(a, ref b);
+            Unsafe.SkipInit(out pvbOverridden);
+            OnToolbarButtonClicked(eButtonID, ref pvbOverridden);
         }
     }
 }

@@ -12,11 +12,11 @@ namespace CrystalAnalysisCommonControlsLib
         public int m_dwCookie;
 
         // Methods
-        public void OnContextMenu(int a, int b, LinkEditorContext c)
+        public void OnContextMenu(int x, int y, LinkEditorContext eContext)
         {
             if (m_OnContextMenuDelegate != null)
             {
-                m_OnContextMenuDelegate(a, b, c);
+                m_OnContextMenuDelegate(x, y, eContext);
             }
         }
 
@@ -28,11 +28,11 @@ namespace CrystalAnalysisCommonControlsLib
             }
         }
 
-        public void OnDoubleClick(LinkEditorContext a)
+        public void OnDoubleClick(LinkEditorContext eContext)
         {
             if (m_OnDoubleClickDelegate != null)
             {
-                m_OnDoubleClickDelegate(a);
+                m_OnDoubleClickDelegate(eContext);
             }
         }
 

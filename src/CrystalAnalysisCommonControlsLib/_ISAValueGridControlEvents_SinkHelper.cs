@@ -19,11 +19,11 @@ namespace CrystalAnalysisCommonControlsLib
         public int m_dwCookie;
 
         // Methods
-        public void OnContextMenu(int a, int b, CaValueGridControlContext c, ref bool d)
+        public void OnContextMenu(int x, int y, CaValueGridControlContext eContext, ref bool pvbOverridden)
         {
             if (m_OnContextMenuDelegate != null)
             {
-                m_OnContextMenuDelegate(a, b, c, out d);
+                m_OnContextMenuDelegate(x, y, eContext, out pvbOverridden);
             }
         }
 
@@ -35,67 +35,67 @@ namespace CrystalAnalysisCommonControlsLib
             }
         }
 
-        public void OnDoubleClicked(CaValueGridControlContext a)
+        public void OnDoubleClicked(CaValueGridControlContext eContext)
         {
             if (m_OnDoubleClickedDelegate != null)
             {
-                m_OnDoubleClickedDelegate(a);
+                m_OnDoubleClickedDelegate(eContext);
             }
         }
 
-        public void OnToolbarButtonClicked(CaValueGridToolbarButtonIDEnum a, ref bool b)
+        public void OnToolbarButtonClicked(CaValueGridToolbarButtonIDEnum eButtonID, ref bool pvbOverridden)
         {
             if (m_OnToolbarButtonClickedDelegate != null)
             {
-                m_OnToolbarButtonClickedDelegate(a, out b);
+                m_OnToolbarButtonClickedDelegate(eButtonID, out pvbOverridden);
             }
         }
 
-        public void MouseDown(short a, short b, int c, int d)
+        public void MouseDown(short Button, short Shift, int x, int y)
         {
             if (m_MouseDownDelegate != null)
             {
-                m_MouseDownDelegate(a, b, c, d);
+                m_MouseDownDelegate(Button, Shift, x, y);
             }
         }
 
-        public void MouseMove(short a, short b, int c, int d)
+        public void MouseMove(short Button, short Shift, int x, int y)
         {
             if (m_MouseMoveDelegate != null)
             {
-                m_MouseMoveDelegate(a, b, c, d);
+                m_MouseMoveDelegate(Button, Shift, x, y);
             }
         }
 
-        public void MouseUp(short a, short b, int c, int d)
+        public void MouseUp(short Button, short Shift, int x, int y)
         {
             if (m_MouseUpDelegate != null)
             {
-                m_MouseUpDelegate(a, b, c, d);
+                m_MouseUpDelegate(Button, Shift, x, y);
             }
         }
 
-        public void KeyDown(ref short a, short b)
+        public void KeyDown(ref short KeyCode, short Shift)
         {
             if (m_KeyDownDelegate != null)
             {
-                m_KeyDownDelegate(ref a, b);
+                m_KeyDownDelegate(ref KeyCode, Shift);
             }
         }
 
-        public void KeyPress(ref short a)
+        public void KeyPress(ref short KeyAscii)
         {
             if (m_KeyPressDelegate != null)
             {
-                m_KeyPressDelegate(ref a);
+                m_KeyPressDelegate(ref KeyAscii);
             }
         }
 
-        public void KeyUp(ref short a, short b)
+        public void KeyUp(ref short KeyCode, short Shift)
         {
             if (m_KeyUpDelegate != null)
             {
-                m_KeyUpDelegate(ref a, b);
+                m_KeyUpDelegate(ref KeyCode, Shift);
             }
         }
 
