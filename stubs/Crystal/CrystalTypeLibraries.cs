@@ -1,4 +1,4 @@
-// Stand-ins for the other Crystal type libraries that the client document's interop declarations (006) name:
+// Stand-ins for the other Crystal type libraries that the client document's interop declarations name:
 // empty declarations of the types they use. The Crystal runtime (a Windows COM host) is not here.
 namespace CrystalAnalysisCommLayerLib
 {
