@@ -1,6 +1,5 @@
-// Declarations that the files of this part use and no file of it holds: the client document interfaces, the coclass
-// interfaces, and the client document's source interface that _ISCDClientDocumentEvents_SinkHelper implements.
-// Only what their users need.
+// The client document interfaces, the coclass interfaces, and the client document's source interface that
+// _ISCDClientDocumentEvents_SinkHelper implements, with only what their users need.
 namespace CrystalClientDocLib
 {
     using System.Runtime.InteropServices;
