@@ -16,11 +16,11 @@ namespace ProcedureProcess
         public void start(string envVar, string fileName)
         {
             var target = "";
-            var varP = Environment.GetEnvironmentVariable(envVar);
-            if (File.Exists(varP + Path.DirectorySeparatorChar + fileName + "_DB_Config.xml"))
+            var varPath = Environment.GetEnvironmentVariable(envVar);
+            if (File.Exists(varPath + Path.DirectorySeparatorChar + fileName + "_DB_Config.xml"))
             {
                 Console.WriteLine(@" ============ Assign values starting   ============ ");
-                using (var reader = new XmlTextReader(varP + Path.DirectorySeparatorChar + fileName + "_DB_Config.xml"))
+                using (var reader = new XmlTextReader(varPath + Path.DirectorySeparatorChar + fileName + "_DB_Config.xml"))
                 {
                     reader.XmlResolver = null;
                     while (reader.Read())
@@ -32,7 +32,7 @@ namespace ProcedureProcess
                                 {
                                 }
                                 reader.MoveToElement();
-                                if (tagertTags(reader.Name)) target = reader.Name;
+                                if (targetTags(reader.Name)) target = reader.Name;
                                 break;
                             case XmlNodeType.Text:
                                 fillDataTarget(target, reader.Value);
@@ -48,13 +48,13 @@ namespace ProcedureProcess
             else
             {
                 Console.WriteLine(@"File not found for this path");
-                throw new FileNotFoundException(varP + Path.DirectorySeparatorChar + fileName + "_DB_Config.xml");
+                throw new FileNotFoundException(varPath + Path.DirectorySeparatorChar + fileName + "_DB_Config.xml");
             }
         }
 
-        public bool tagertTags(String tagName) {
+        public bool targetTags(String tagName) {
 
-            // this method will find the tag diclared in schema
+            // this method will find the tag declared in schema
 
             if ( tagName.Equals("OutputPath") 
                 || tagName.Equals("DBUser") 

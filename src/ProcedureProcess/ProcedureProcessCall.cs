@@ -103,7 +103,7 @@ namespace ProcedureProcess
                             reader.MoveToElement();
 
 
-                            if (tagertTags(reader.Name)) target = reader.Name;
+                            if (targetTags(reader.Name)) target = reader.Name;
                             break;
                         case XmlNodeType.Text:
                             fillDataTarget(target, reader.Value);
@@ -127,9 +127,9 @@ namespace ProcedureProcess
         /// </summary>
         /// <param name="tagName"></param>
         /// <returns></returns>
-        private bool tagertTags(String tagName)
+        private bool targetTags(String tagName)
         {
-            // this method will find the tag diclared in schema
+            // this method will find the tag declared in schema
             if (tagName.Equals("InParameterNames") || tagName.Equals("InParameterTypes") || tagName.Equals("InParameterValuesTag") || tagName.Equals("InParameterValues") || tagName.Equals("InParameterDefValues") || tagName.Equals("OutParameterNames") || tagName.Equals("OutParameterTypes") || tagName.Equals("ProcedureName"))
                 return true;
             else
@@ -166,7 +166,7 @@ namespace ProcedureProcess
         private void start(DBCon dB, string outputFileName, ref string outputFilepath)
         {
             OracleConnection con = null;
-            StreamWriter ouputReader = null;
+            StreamWriter outputWriter = null;
             try
             {
                 string connection = dB.dbConnection();
@@ -217,10 +217,10 @@ namespace ProcedureProcess
 
                     if (listInputType[i].Equals("NUMBER"))
                     {
-                        command.Parameters[listInputName[i]].Value = int.Parse(findInputValueOrDefualte(i));
+                        command.Parameters[listInputName[i]].Value = int.Parse(findInputValueOrDefault(i));
                     }
                     else
-                        command.Parameters[listInputName[i]].Value = findInputValueOrDefualte(i);
+                        command.Parameters[listInputName[i]].Value = findInputValueOrDefault(i);
 
                     Console.WriteLine(appendDate() + "Assigned value ");
                 }
@@ -235,7 +235,7 @@ namespace ProcedureProcess
                 Console.WriteLine(appendDate() + "============ After da Filled ============");
 
                 string content = "";
-                ouputReader = new StreamWriter(dB.outputPath() + Path.DirectorySeparatorChar + outputFileName + ".txt");
+                outputWriter = new StreamWriter(dB.outputPath() + Path.DirectorySeparatorChar + outputFileName + ".txt");
 
 
                 if (command.Parameters.IndexOf("p_resp") != -1)
@@ -251,7 +251,7 @@ namespace ProcedureProcess
 
                             // got the result and copy in my file
                             content = (String)result.Value;
-                            ouputReader.Write(content + "\n");
+                            outputWriter.Write(content + "\n");
                         }
                     }
                 }
@@ -273,7 +273,7 @@ namespace ProcedureProcess
 
                                 // got the result and copy in my file
                                 content = (String)result.Value;
-                                ouputReader.Write(content + "\n");
+                                outputWriter.Write(content + "\n");
                             }
                         }
                     }
@@ -297,14 +297,14 @@ namespace ProcedureProcess
             }
             finally
             {
-                if (ouputReader != null)
-                    ouputReader.Close();
+                if (outputWriter != null)
+                    outputWriter.Close();
                 if (con != null)
                     con.Close();
             }
         }
         /// <summary>
-        /// find oraclyType by parameter string
+        /// find OracleType by parameter string
         /// </summary>
         /// <returns></returns>
         public static OracleType findOracleType(string parameterType)
@@ -348,7 +348,7 @@ namespace ProcedureProcess
         /// </summary>
         /// <param name="i"></param>
         /// <returns></returns>
-        private string findInputValueOrDefualte(int i)
+        private string findInputValueOrDefault(int i)
         {
             if (listInputValue[i].Length > 0)
             {
