@@ -393,35 +393,35 @@ namespace MileVio
                 if (objParentEl != null && objParentEl.ChildNodes.Count > 0)
                 {
                     List<ListTrnRcs> lstTrnRecordsTemp = new List<ListTrnRcs>(objParentEl.ChildNodes.Count);
-                    ListTrnRcs temp;
+                    ListTrnRcs objTrnRcd;
                     foreach (XmlNode xmlNodeLevels in objParentEl.ChildNodes)
                     {
                         if ((xmlNodeLevels.NodeType == XmlNodeType.Comment)) continue;
-                        temp = new ListTrnRcs();
+                        objTrnRcd = new ListTrnRcs();
 
                         // Second read and parse the column details element items
                         List<ListColumnDetailsElement> lstColumn = new List<ListColumnDetailsElement>(objParentEl.ChildNodes.Count);
-                        temp.lstColumnDetails = new ListColumnDetailsElement[objParentEl.ChildNodes.Count];
+                        objTrnRcd.lstColumnDetails = new ListColumnDetailsElement[objParentEl.ChildNodes.Count];
 
                         foreach (XmlElement xmlNodeCols in xmlNodeLevels.ChildNodes)
                         {
                             if (xmlNodeCols.Name == "FileID")
                             {
-                                temp.strFileID = xmlNodeCols.InnerText;
+                                objTrnRcd.strFileID = xmlNodeCols.InnerText;
                             }
                             else if (xmlNodeCols.Name == "RcdID")
                             {
-                                temp.strRcdID = xmlNodeCols.InnerText;
+                                objTrnRcd.strRcdID = xmlNodeCols.InnerText;
                             }
                             else if (xmlNodeCols.Name == "RcdIDPos")
                             {
                                 int iTemp = 0;
                                 Int32.TryParse(xmlNodeCols.InnerText, out iTemp);
-                                temp.iRcdIDPos = iTemp;
+                                objTrnRcd.iRcdIDPos = iTemp;
                             }
                             else if (xmlNodeCols.Name == "TempTableName")
                             {
-                                temp.strTempTable = xmlNodeCols.InnerText;
+                                objTrnRcd.strTempTable = xmlNodeCols.InnerText;
                             }
                             else
                             {
@@ -516,10 +516,10 @@ namespace MileVio
 
                         if (lstColumn.Count() > 0)
                         {
-                            temp.lstColumnDetails = lstColumn.ToArray();
+                            objTrnRcd.lstColumnDetails = lstColumn.ToArray();
                         }
 
-                        lstTrnRecordsTemp.Add(temp);
+                        lstTrnRecordsTemp.Add(objTrnRcd);
                     }
                     lstTrnRcs = lstTrnRecordsTemp.ToArray();
 
@@ -1226,7 +1226,7 @@ namespace MileVio
                     //Core Processing
                     string[] strInsStms = new string[lstTrnRcs.Count()];
 
-                    int intCurChar = 0, intNoOfRecVal = 0, intMaxNumOfRegExValues = 0;
+                    int intRecursiveCols = 0, intNoOfRecVal = 0, intMaxNumOfRegExValues = 0;
 
                     bool blnQueryStmt = false, blnIgnoreSQuote = false;
                     string strRecVal;
@@ -1238,20 +1238,20 @@ namespace MileVio
                     {
                         if (lstTrnRcs[iRcdTypes].strFileID != null && !InputFileName.Contains(lstTrnRcs[iRcdTypes].strFileID))
                             continue;
-                        intCurChar = 0;
+                        intRecursiveCols = 0;
 
                         //See the number of regexs in all tran records
                         for (int indCols = 0; indCols < lstTrnRcs[iRcdTypes].lstColumnDetails.Count(); indCols++)
                             if (lstTrnRcs[iRcdTypes].lstColumnDetails[indCols].ValueRecursive)
                             {
-                                intCurChar++;
+                                intRecursiveCols++;
                             }
-                        if (intMaxNumOfRegExValues < intCurChar)
-                            intMaxNumOfRegExValues = intCurChar;
+                        if (intMaxNumOfRegExValues < intRecursiveCols)
+                            intMaxNumOfRegExValues = intRecursiveCols;
                     }
                     for (int iRcdTypes = 0; iRcdTypes < lstTrnRcs.Count(); iRcdTypes++)
                     {
-                        intCurChar = 0;
+                        intRecursiveCols = 0;
                         strRecValues = null;
                         intNoOfRecVal = 0;
 
@@ -1327,15 +1327,15 @@ namespace MileVio
                                                 Array.Copy(strPrevValues, strRecValues, strPrevValues.Length);
                                         }
                                         // Loop through the merged Parent-child expressions
-                                        for (int temp = 0; temp < strRecValue.Count(); temp++)
+                                        for (int iRow = 0; iRow < strRecValue.Count(); iRow++)
                                             // Fill in the values of the multidimensional array
-                                            strRecValues[temp, intCurChar] = strRecValue[temp];
+                                            strRecValues[iRow, intRecursiveCols] = strRecValue[iRow];
 
                                         if (intNoOfRecVal < strRecValue.Count())
                                             intNoOfRecVal = strRecValue.Count();
 
-                                        strTmpInsStm += "'REGEXVALUESEJADA" + intCurChar;
-                                        intCurChar++;
+                                        strTmpInsStm += "'REGEXVALUESEJADA" + intRecursiveCols;
+                                        intRecursiveCols++;
 
                                     }
                                     else
@@ -1368,11 +1368,11 @@ namespace MileVio
                         {
                             string[] strTempInsStmts = new string[intNoOfRecVal];
 
-                            for (int temp = 0; temp < intNoOfRecVal; temp++)
+                            for (int iRow = 0; iRow < intNoOfRecVal; iRow++)
                             {
-                                strTempInsStmts[temp] = strTmpInsStm;
-                                for (int tem = 0; tem < intMaxNumOfRegExValues; tem++)
-                                    strTempInsStmts[temp] = strTempInsStmts[temp].Replace("REGEXVALUESEJADA" + tem, EscapeSqlText(strRecValues[temp, tem]));
+                                strTempInsStmts[iRow] = strTmpInsStm;
+                                for (int iCol = 0; iCol < intMaxNumOfRegExValues; iCol++)
+                                    strTempInsStmts[iRow] = strTempInsStmts[iRow].Replace("REGEXVALUESEJADA" + iCol, EscapeSqlText(strRecValues[iRow, iCol]));
 
                             }
                             int size = strInsStms.Length;
