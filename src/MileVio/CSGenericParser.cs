@@ -1510,7 +1510,7 @@ namespace MileVio
                     }
                 }
 
-                return strInsStms.Where(color => !String.IsNullOrEmpty(color)).ToArray();
+                return strInsStms.Where(strInsStm => !String.IsNullOrEmpty(strInsStm)).ToArray();
             }
             catch (Exception ex)
             {
@@ -1615,7 +1615,7 @@ namespace MileVio
                     }
                 }
 
-                return strInsStms.Where(color => !String.IsNullOrEmpty(color)).ToArray();
+                return strInsStms.Where(strInsStm => !String.IsNullOrEmpty(strInsStm)).ToArray();
 
             }
             catch (Exception ex)
@@ -1745,7 +1745,7 @@ namespace MileVio
                     }
                 }
 
-                return strInsStms.Where(color => !String.IsNullOrEmpty(color)).ToArray();
+                return strInsStms.Where(strInsStm => !String.IsNullOrEmpty(strInsStm)).ToArray();
             }
             catch (Exception ex)
             {
@@ -1895,7 +1895,7 @@ namespace MileVio
                     }
                 }
 
-                return strInsStms.Where(color => !String.IsNullOrEmpty(color)).ToArray();
+                return strInsStms.Where(strInsStm => !String.IsNullOrEmpty(strInsStm)).ToArray();
             }
             catch (Exception ex)
             {
