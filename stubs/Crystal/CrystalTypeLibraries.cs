@@ -20,7 +20,7 @@ namespace CrystalReportsControllersLib
 
 namespace CrystalReportsCubeDefModelLib
 {
-    // 006 opens this namespace and uses none of its types; one declaration makes the namespace exist.
+    // The client document interop opens this namespace and uses none of its types; one declaration makes the namespace exist.
     public interface CrystalReportsCubeDefModelLibNamespace { }
 }
 
