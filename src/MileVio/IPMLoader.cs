@@ -397,14 +397,11 @@ namespace MileVio
             List<string> lstRCRecords = new List<string>();
             int iRecordSize = 0;
             int i = 0;
-            int j = 0;
-            int iHeaderType;
             string strMessageClassAndType = "";
-            string strIPMHeader, IPM_strPrimaryBM, IPM_strSecondaryBM;
             byte[] IPM_bData;
             string CARD_NUMBER, PCODE, RC_CODE, TRAN_AMOUNT, TRAN_DATE, TRAN_TIME,
                 MSG_RESAON_CODE, TRAN_SOURCE, TRAN_DEST, RRN, AUTH_CODE, TERM_ID, SUBSCRIBER_ID, TRAN_CURR, FINANCIAL_FLAG;
-            string strBinaryIPMBitmap = "";
+            string strHexValue = "";
             int iAddOffsetTotal = 0;
 
             i = iHeaderSize;
@@ -418,20 +415,14 @@ namespace MileVio
                 try
                 {
                     iTotal++;
-                    j = 0;
-                    strBinaryIPMBitmap = "";
                     strMessageClassAndType = "";
 
-                    //------------->>> Header Length
-                    strBinaryIPMBitmap = Convert.ToString(bytes[i], 16);
-                    iHeaderType = Convert.ToInt32(strBinaryIPMBitmap, 16);
-
                     //------------->>> Record Length
-                    strBinaryIPMBitmap = "";
+                    strHexValue = "";
                     for (int k = 1; k < 4; k++)
-                        strBinaryIPMBitmap += Convert.ToString(bytes[i + k], 16).PadLeft(2, '0');
+                        strHexValue += Convert.ToString(bytes[i + k], 16).PadLeft(2, '0');
 
-                    iRecordSize = Convert.ToInt32(strBinaryIPMBitmap, 16);
+                    iRecordSize = Convert.ToInt32(strHexValue, 16);
 
                     if (iRecordSize == 0)
                         break;
@@ -440,53 +431,34 @@ namespace MileVio
                         strMessageClassAndType += Convert.ToChar(ConvertEBCDICtoASCIIByte(bytes[i + l + 4])).ToString();
 
 
-                    IPM_strPrimaryBM = "";
-                    IPM_strSecondaryBM = "";
-
-                    string strTempPrimaryBM = "";
-                    string strTempSecondaryBM = "";
-                    for (int l = 0; l < 8; l++)
-                    {
-                        IPM_strPrimaryBM += bytes[i + 8 + l].ToString().PadLeft(3, '0');
-                        strTempPrimaryBM += bytes[i + 8 + l].ToString();
-                    }
-
-                    IPM_strSecondaryBM = "";
-                    for (int l = 0; l < 8; l++)
-                    {
-                        IPM_strSecondaryBM += bytes[i + 16 + l].ToString().PadLeft(3, '0');
-                        strTempSecondaryBM += bytes[i + 16 + l].ToString();
-                    }
-
-                    strIPMHeader = "";
                     IPM_bData = new byte[iRecordSize];
                     for (int k = 0; k < iRecordSize - 20; k++)
                     {
-                        IPM_bData[k] = Convert.ToByte(bytes[i + 24 + k]);
+                        IPM_bData[k] = bytes[i + 24 + k];
                     }
 
-                    int intBlockSTART = 0;
+                    int iBitmapByte = 0;
 
-                    string strTempPrimaryBMBinary = "";
-                    string strTempSecondaryBMBinary = "";
-                    strBinaryIPMBitmap = "";
-                    for (int Z = 0; Z < 8; Z++)
+                    string strPrimaryBitmapBits = "";
+                    string strSecondaryBitmapBits = "";
+                    strHexValue = "";
+                    for (int iByte = 0; iByte < 8; iByte++)
                     {
-                        strBinaryIPMBitmap = Convert.ToString(bytes[i + 8 + Z], 16);
-                        intBlockSTART = Convert.ToInt16(strBinaryIPMBitmap, 16);
-                        strTempPrimaryBMBinary += Convert.ToString(intBlockSTART, 2).PadLeft(8, '0');
+                        strHexValue = Convert.ToString(bytes[i + 8 + iByte], 16);
+                        iBitmapByte = Convert.ToInt16(strHexValue, 16);
+                        strPrimaryBitmapBits += Convert.ToString(iBitmapByte, 2).PadLeft(8, '0');
                     }
 
-                    strBinaryIPMBitmap = "";
-                    intBlockSTART = 0;
-                    for (int Z = 0; Z < 8; Z++)
+                    strHexValue = "";
+                    iBitmapByte = 0;
+                    for (int iByte = 0; iByte < 8; iByte++)
                     {
-                        strBinaryIPMBitmap = Convert.ToString(bytes[i + 16 + Z], 16);
-                        intBlockSTART = Convert.ToInt16(strBinaryIPMBitmap, 16);
-                        strTempSecondaryBMBinary += Convert.ToString(intBlockSTART, 2).PadLeft(8, '0');
+                        strHexValue = Convert.ToString(bytes[i + 16 + iByte], 16);
+                        iBitmapByte = Convert.ToInt16(strHexValue, 16);
+                        strSecondaryBitmapBits += Convert.ToString(iBitmapByte, 2).PadLeft(8, '0');
                     }
 
-                    string[] _arrMesg = new string[130];
+                    string[] strDataElements = new string[130];
                     CARD_NUMBER = "";
                     PCODE = "";
                     TRAN_AMOUNT = "";
@@ -504,19 +476,19 @@ namespace MileVio
                     FINANCIAL_FLAG = "";
 
                     iAddOffsetTotal = 0;
-                    _arrMesg = ParseMsgBytes(strMessageClassAndType, IPM_bData, strTempPrimaryBMBinary, strTempSecondaryBMBinary, 0, out iAddOffsetTotal);
+                    strDataElements = ParseMsgBytes(strMessageClassAndType, IPM_bData, strPrimaryBitmapBits, strSecondaryBitmapBits, 0, out iAddOffsetTotal);
 
-                    for (int x = 0; x < _arrMesg.Length; x++)
+                    for (int x = 0; x < strDataElements.Length; x++)
                     {
-                        if (_arrMesg[x] != null)
+                        if (strDataElements[x] != null)
                         {
                             switch (x)
                             {
-                                case 2: { CARD_NUMBER = _arrMesg[x]; break; }
-                                case 3: { PCODE = _arrMesg[x]; break; }
+                                case 2: { CARD_NUMBER = strDataElements[x]; break; }
+                                case 3: { PCODE = strDataElements[x]; break; }
                                 case 4:
                                     {
-                                        TRAN_AMOUNT = _arrMesg[x];
+                                        TRAN_AMOUNT = strDataElements[x];
                                         try
                                         {
                                             TRAN_AMOUNT = ((Convert.ToDecimal(TRAN_AMOUNT)) / 100).ToString();
@@ -530,20 +502,20 @@ namespace MileVio
                                     }
                                 case 12:
                                     {
-                                        if (_arrMesg[x].Length == 12)
+                                        if (strDataElements[x].Length == 12)
                                         {
-                                            TRAN_DATE = _arrMesg[x].Substring(0, 6);       //YYMMDD
-                                            TRAN_TIME = _arrMesg[x].Substring(6, 6);       //HHMMSS
+                                            TRAN_DATE = strDataElements[x].Substring(0, 6);       //YYMMDD
+                                            TRAN_TIME = strDataElements[x].Substring(6, 6);       //HHMMSS
                                         }
                                         break;
                                     }
-                                case 24: { MSG_RESAON_CODE = _arrMesg[x]; break; }
-                                case 32: { TRAN_SOURCE = _arrMesg[x]; break; }
-                                case 33: { TRAN_DEST = _arrMesg[x]; break; }
-                                case 37: { RRN = _arrMesg[x].TrimStart('0'); break; }
-                                case 38: { AUTH_CODE = _arrMesg[x]; break; }
-                                case 41: { TERM_ID = _arrMesg[x]; break; }
-                                case 42: { SUBSCRIBER_ID = _arrMesg[x]; break; }
+                                case 24: { MSG_RESAON_CODE = strDataElements[x]; break; }
+                                case 32: { TRAN_SOURCE = strDataElements[x]; break; }
+                                case 33: { TRAN_DEST = strDataElements[x]; break; }
+                                case 37: { RRN = strDataElements[x].TrimStart('0'); break; }
+                                case 38: { AUTH_CODE = strDataElements[x]; break; }
+                                case 41: { TERM_ID = strDataElements[x]; break; }
+                                case 42: { SUBSCRIBER_ID = strDataElements[x]; break; }
                                 case 48:
                                     {
                                         int iFieldCode = 0;
@@ -552,11 +524,11 @@ namespace MileVio
                                         string strFieldCode = "";
 
                                         FINANCIAL_FLAG = "1";
-                                        while (iFieldCode < _arrMesg[x].Length)
+                                        while (iFieldCode < strDataElements[x].Length)
                                         {
-                                            strFieldCode = _arrMesg[x].Substring(iOffset, 4);
+                                            strFieldCode = strDataElements[x].Substring(iOffset, 4);
                                             iOffset = iOffset + 4;
-                                            iFieldLength = Convert.ToInt16(_arrMesg[x].Substring(iOffset, 3));
+                                            iFieldLength = Convert.ToInt16(strDataElements[x].Substring(iOffset, 3));
                                             iOffset = iOffset + 3;
                                             iOffset = iOffset + iFieldLength;
                                             if (strFieldCode == "0025") FINANCIAL_FLAG = "0";
@@ -564,10 +536,10 @@ namespace MileVio
                                         }
                                         break;
                                     }
-                                case 49: { TRAN_CURR = _arrMesg[x]; break; }
+                                case 49: { TRAN_CURR = strDataElements[x]; break; }
                                 case 129:
                                     {
-                                        RC_CODE = _arrMesg[x];
+                                        RC_CODE = strDataElements[x];
                                         if (RC_CODE == "1644")
                                             FINANCIAL_FLAG = "2";
                                         break;
@@ -628,10 +600,8 @@ namespace MileVio
             int length = 0;
 
             //--------------->>> MESSAGE TYPE
-            string strsMsgType;
-            strsMsgType = strMsgType;
             i = 129;
-            sOut[i] = strsMsgType;
+            sOut[i] = strMsgType;
 
             offset2 = offset2 + length;
 
