@@ -34,7 +34,6 @@ namespace CrystalClientDocLib
             if (m_PreClosingDelegate != null)
             {
                 m_PreClosingDelegate(document, out cancel);
-                return;
             }
         }
 
@@ -43,7 +42,6 @@ namespace CrystalClientDocLib
             if (m_OnClosingDelegate != null)
             {
                 m_OnClosingDelegate(document);
-                return;
             }
         }
 
@@ -52,7 +50,6 @@ namespace CrystalClientDocLib
             if (m_OnClosedDelegate != null)
             {
                 m_OnClosedDelegate(document);
-                return;
             }
         }
 
@@ -61,7 +58,6 @@ namespace CrystalClientDocLib
             if (m_PreSavingDelegate != null)
             {
                 m_PreSavingDelegate(document, out cancel);
-                return;
             }
         }
 
@@ -70,7 +66,6 @@ namespace CrystalClientDocLib
             if (m_OnSavingDelegate != null)
             {
                 m_OnSavingDelegate(document);
-                return;
             }
         }
 
@@ -79,7 +74,6 @@ namespace CrystalClientDocLib
             if (m_OnSavedDelegate != null)
             {
                 m_OnSavedDelegate(document);
-                return;
             }
         }
 
@@ -88,7 +82,6 @@ namespace CrystalClientDocLib
             if (m_OnPropertyChangingDelegate != null)
             {
                 m_OnPropertyChangingDelegate(propertyKey, newValue);
-                return;
             }
         }
 
@@ -97,7 +90,6 @@ namespace CrystalClientDocLib
             if (m_OnPropertyChangedDelegate != null)
             {
                 m_OnPropertyChangedDelegate(propertyKey, newValue);
-                return;
             }
         }
     }
