@@ -18,7 +18,7 @@ namespace CrystalAnalysisCommonControlsLib
         {
             IConnectionPoint RetVal = null;
             Guid TempGUID = new Guid(new byte[] { 
-                0x43, 0x1b, 0x65, 220, 0x9a, 14, 0xd4, 0x11, 140, 240, 0, 160, 0xc9, 0xe7, 0x19, 0x19
+                0x43, 0x1b, 0x65, 0xdc, 0x9a, 0x0e, 0xd4, 0x11, 0x8c, 0xf0, 0x00, 0xa0, 0xc9, 0xe7, 0x19, 0x19
              });
             m_ConnectionPointContainer.FindConnectionPoint(ref TempGUID, out RetVal);
             m_ConnectionPoint = RetVal;
