@@ -96,7 +96,7 @@ namespace MileVio
             return clone;
         }
 
-        private static string EscapeSqlText(string strValue)
+        internal static string EscapeSqlText(string strValue)
         {
             return strValue == null ? null : strValue.Replace("'", "''");
         }

@@ -2218,11 +2218,6 @@ namespace MileVio
         }
         #endregion
 
-        private static string EscapeSqlValue(string strValue)
-        {
-            return strValue == null ? null : strValue.Replace("'", "''");
-        }
-
         #region public string PrepareInsertStatement(...)
         public string PrepareInsertStatement(string FILE_NUMBER, string MSG_TYPE, string CARD_NUMBER, string PCODE, string RC_CODE, string RE_CODE, string TRAN_AMOUNT, string PRODUCT, string TRAN_DATE, string TRAN_TIME,
                                    string MSG_RESAON_CODE, string TRAN_SOURCE, string TRAN_DEST, string RRN, string AUTH_CODE, string TERM_ID, string SUBSCRIBER_ID, string TRAN_CURR, string FINANCIAL_FLAG)
@@ -2238,7 +2233,7 @@ namespace MileVio
                 else
                      strTraceId = RRN;
                 
-                return "INSERT INTO CHANNELS_TRAN_MDS_TEMP(RECORD_DATE,TRAN_DATE,TRAN_TIME,CARD_NUMBER, TERM_ID,TRAN_AMOUNT,TRAN_SOURCE, TRAN_DEST,MSG_TYPE,TRACE_ID,FILE_NUMBER,RRN,AUTH_CODE,TRAN_CURR,RC_CODE, PCODE, FINANCIAL_FLAG,RE_CODE,PRODUCT,MSG_RESAON_CODE,RECON_STATUS,MATCH_RESULT,SETTL_CURR,LOG_DATE) VALUES ( '" + strRecordDate + "','" + EscapeSqlValue(TRAN_DATE) + "', '" + EscapeSqlValue(TRAN_TIME) + "', '" + EscapeSqlValue(CARD_NUMBER) + "','" + EscapeSqlValue(TERM_ID) + "', '" + EscapeSqlValue(TRAN_AMOUNT) + "','" + EscapeSqlValue(TRAN_SOURCE) + "','" + EscapeSqlValue(TRAN_DEST) + "', '" + EscapeSqlValue(MSG_TYPE) + "', '" + EscapeSqlValue(strTraceId) + "', " + FILE_NO + ", '" + EscapeSqlValue(RRN) + "', '" + EscapeSqlValue(AUTH_CODE) + "','" + EscapeSqlValue(TRAN_CURR) + "','" + EscapeSqlValue(RC_CODE) + "','" + EscapeSqlValue(PCODE) + "','" + EscapeSqlValue(FINANCIAL_FLAG) + "','" + EscapeSqlValue(RE_CODE) + "','" + EscapeSqlValue(PRODUCT) + "','" + EscapeSqlValue(MSG_RESAON_CODE) + "','0','0','682',sysdate)";
+                return "INSERT INTO CHANNELS_TRAN_MDS_TEMP(RECORD_DATE,TRAN_DATE,TRAN_TIME,CARD_NUMBER, TERM_ID,TRAN_AMOUNT,TRAN_SOURCE, TRAN_DEST,MSG_TYPE,TRACE_ID,FILE_NUMBER,RRN,AUTH_CODE,TRAN_CURR,RC_CODE, PCODE, FINANCIAL_FLAG,RE_CODE,PRODUCT,MSG_RESAON_CODE,RECON_STATUS,MATCH_RESULT,SETTL_CURR,LOG_DATE) VALUES ( '" + strRecordDate + "','" + CSGenericParser.EscapeSqlText(TRAN_DATE) + "', '" + CSGenericParser.EscapeSqlText(TRAN_TIME) + "', '" + CSGenericParser.EscapeSqlText(CARD_NUMBER) + "','" + CSGenericParser.EscapeSqlText(TERM_ID) + "', '" + CSGenericParser.EscapeSqlText(TRAN_AMOUNT) + "','" + CSGenericParser.EscapeSqlText(TRAN_SOURCE) + "','" + CSGenericParser.EscapeSqlText(TRAN_DEST) + "', '" + CSGenericParser.EscapeSqlText(MSG_TYPE) + "', '" + CSGenericParser.EscapeSqlText(strTraceId) + "', " + FILE_NO + ", '" + CSGenericParser.EscapeSqlText(RRN) + "', '" + CSGenericParser.EscapeSqlText(AUTH_CODE) + "','" + CSGenericParser.EscapeSqlText(TRAN_CURR) + "','" + CSGenericParser.EscapeSqlText(RC_CODE) + "','" + CSGenericParser.EscapeSqlText(PCODE) + "','" + CSGenericParser.EscapeSqlText(FINANCIAL_FLAG) + "','" + CSGenericParser.EscapeSqlText(RE_CODE) + "','" + CSGenericParser.EscapeSqlText(PRODUCT) + "','" + CSGenericParser.EscapeSqlText(MSG_RESAON_CODE) + "','0','0','682',sysdate)";
 
             }
             catch (Exception ex)
